@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using System.Text;
 
 
 namespace VxCAN_DotNET
@@ -67,6 +68,7 @@ namespace VxCAN_DotNET
         //====Error Code定義===========
         //===System Error====
         public static uint VxCAN_NoError = 0;
+        public static uint VXCAN_NO_ERR = VxCAN_NoError;
         /// <summary>
         /// Return codes are grouped by family, so the leading digits show where a code belongs:
         /// 100x is the system group, 1000000 and up is generic, 7530xxx, 7540xxx and 7565xxx follow
@@ -273,8 +275,24 @@ namespace VxCAN_DotNET
         /// count expected. TotalVxCANPort comes back through ref, and the arrays are filled by port
         /// index. Port numbers are Bytes throughout, so there can be at most 256 of them.
         /// </summary>
-        [DllImport("VxCAN.dll")]
-        public static extern uint VxCAN_TotalCANPort(ref Byte TotalVxCANPort, [In, Out] uint[] VxCAN_NameIDList, [In, Out] uint[] VxCAN_IDList, [In, Out] uint[] VxCAN_COMPortBaudRate, [In, Out]string[] VxCAN_NameStr, [In, Out]string[] VxCAN_VerStr, [In, Out]byte[] VxCAN_LocalPortIDList);
+        [DllImport("VxCAN.dll", EntryPoint = "VxCAN_TotalCANPort")]
+        static extern uint VxCAN_TotalCANPort(ref Byte TotalVxCANPort, [In, Out] uint[] VxCAN_NameIDList, [In, Out] uint[] VxCAN_IDList, [In, Out] uint[] VxCAN_COMPortBaudRate, [In, Out]StringBuilder[] VxCAN_NameStr, [In, Out]StringBuilder[] VxCAN_VerStr, [In, Out]byte[] VxCAN_LocalPortIDList);
+
+        /// <summary>
+        /// The names and versions travel as StringBuilder buffers, which are copied back after the
+        /// call on every runtime, and are then handed back in the caller's string arrays.
+        /// </summary>
+        public static uint VxCAN_TotalCANPort(ref Byte TotalVxCANPort, uint[] VxCAN_NameIDList, uint[] VxCAN_IDList, uint[] VxCAN_COMPortBaudRate, string[] VxCAN_NameStr, string[] VxCAN_VerStr, byte[] VxCAN_LocalPortIDList)
+        {
+            StringBuilder[] NameStr = new StringBuilder[VxCAN_NameStr.Length];
+            StringBuilder[] VerStr = new StringBuilder[VxCAN_VerStr.Length];
+            for (int i = 0; i < NameStr.Length; i++) NameStr[i] = new StringBuilder(256);
+            for (int i = 0; i < VerStr.Length; i++) VerStr[i] = new StringBuilder(256);
+            uint Status = VxCAN_TotalCANPort(ref TotalVxCANPort, VxCAN_NameIDList, VxCAN_IDList, VxCAN_COMPortBaudRate, NameStr, VerStr, VxCAN_LocalPortIDList);
+            for (int i = 0; i < NameStr.Length; i++) VxCAN_NameStr[i] = NameStr[i].ToString();
+            for (int i = 0; i < VerStr.Length; i++) VxCAN_VerStr[i] = VerStr[i].ToString();
+            return Status;
+        }
         
         /// <summary>
         /// This form also returns the serial data bits, stop bits, parity and checksum for each
@@ -285,6 +303,12 @@ namespace VxCAN_DotNET
 
         [DllImport("VxCAN.dll")]
         public static extern uint VxCAN_OpenCAN(Byte VxCANPort, uint _dwBaudRate);
+
+        /// <summary>
+        /// Opens a CAN FD port with one bitrate for the arbitration phase and one for the data phase.
+        /// </summary>
+        [DllImport("VxCAN.dll")]
+        public static extern uint VxCAN_OpenCAN_And_FD(Byte VxCANPort, uint i_dwArbitrBR, uint i_dwDataBR);
 
         [DllImport("VxCAN.dll")]
         public static extern uint VxCAN_CloseCAN(Byte VxCANPort);
@@ -311,6 +335,18 @@ namespace VxCAN_DotNET
         /// </summary>
         [DllImport("VxCAN.dll")]
         public static extern uint VxCAN_Receive(Byte VxCANPort, ref uint ID, ref Byte Mode, ref Byte RTR, ref Byte Len, [In, Out]byte[] Data, ref double MsgTimeStamps);
+
+        /// <summary>
+        /// FDF set sends a CAN FD frame of up to 64 bytes; Data must hold at least Len bytes.
+        /// </summary>
+        [DllImport("VxCAN.dll")]
+        public static extern uint VxCAN_SendCAN_And_FD(Byte VxCANPort, uint ID, Byte Mode, Byte RTR, Byte FDF, Byte Len, byte[] Data);
+
+        /// <summary>
+        /// Data must hold 64 bytes, the longest CAN FD frame.
+        /// </summary>
+        [DllImport("VxCAN.dll")]
+        public static extern uint VxCAN_ReceiveCAN_And_FD(Byte VxCANPort, ref uint ID, ref Byte Mode, ref Byte RTR, ref Byte FDF, ref Byte Len, [In, Out]byte[] Data, ref double MsgTimeStamps);
 
         [DllImport("VxCAN.dll")]
         public static extern uint VxCAN_Receive_And_Log(Byte VxCANPort, ref uint ID, ref Byte Mode, ref Byte RTR, ref Byte Len, [In, Out]byte[] Data, ref double MsgTimeStamps, string RxTLogFilePath);

@@ -444,12 +444,14 @@ namespace VxCAN_Utility_V1._0
             if (!Pxml.VerifyAttributeName())
             {
                 MessageBox.Show(Pxml.GetStr(), "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                Pxml.ResetAll();
                 return;
             }
 
             if (!Pxml.VerifyMathALL())
             {
                 MessageBox.Show(Pxml.GetStr(), "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                Pxml.ResetAll();
                 return;
             }
             // Rows are added in Pxml order, so row i and Pxml index i refer to the same attribute.
@@ -1319,8 +1321,8 @@ namespace VxCAN_Utility_V1._0
                 VxChartInfos.Add(vxChartInfo);
             }
             TabPage tabPage = new TabPage();
-            tabPage.Text = tbChartName.Text;
-            tabPage.Name = tbChartName.Text;
+            tabPage.Text = tbChartName.Text.Trim();
+            tabPage.Name = tbChartName.Text.Trim();
             CustomChart chart = new CustomChart();
             chart.Dock = DockStyle.Fill;
             chart.BackColor = Color.Black;

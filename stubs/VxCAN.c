@@ -3,8 +3,8 @@
  * VXCAN_MODULES holds entries "Name,TypeID,COM,Ports" joined by ';' (read on first use; default
  * "I-7565-H2,1004,3,2;I-7565M-FD,1009,4,2", four ports). Every module sits on its COM number at 115200 baud.
  * A frame sent on an open port is queued on every other open port (classic-opened ports get no FD frames).
- * Before any search every module is listed; a finished search lists the modules it found (and closes all ports,
- * since port numbers change). Built by stubs/stubs.targets into libVxCAN.so. */
+ * Before any search every module is listed; a search reads VXCAN_MODULES again, and when it finishes it lists the
+ * modules it found (and closes all ports, since port numbers change). Built by stubs/stubs.targets into libVxCAN.so. */
 #include <errno.h>
 #include <pthread.h>
 #include <stdint.h>
@@ -59,24 +59,32 @@ static void build_ports(void)
         }
 }
 
-static void init(void)
+/* Reads the attached modules from VXCAN_MODULES; done at start and again by each search. Lock held (or in init). */
+static void read_modules(void)
 {
-    clock_gettime(CLOCK_MONOTONIC, &start);
     const char *env = getenv("VXCAN_MODULES");
     char *spec = strdup(env ? env : DEFAULT_MODULES), *save = NULL;
+    nmodules = 0;
     for (char *e = strtok_r(spec, ";", &save); e && nmodules < MAX_MODULES; e = strtok_r(NULL, ";", &save)) {
         char name[64];
         unsigned type, com, n;
         if (sscanf(e, " %63[^,],%u,%u,%u", name, &type, &com, &n) != 4 || n == 0 || com > 255)
             continue;
-        Module *m = &modules[nmodules];
+        Module *m = &modules[nmodules++];
         strcpy(m->name, name);
         m->type = type;
         m->com = com;
         m->ports = n;
-        listed[nmodules++] = 1;
     }
     free(spec);
+}
+
+static void init(void)
+{
+    clock_gettime(CLOCK_MONOTONIC, &start);
+    read_modules();
+    for (int m = 0; m < nmodules; m++)
+        listed[m] = 1;
     build_ports();
 }
 
@@ -187,6 +195,7 @@ uint32_t VxCAN_SearchCANModuleExAll(uint8_t ncom, uint8_t *coms, uint8_t nbaud, 
     if ((ncom && !coms) || (nbaud && !bauds))
         return ERR_INVALID;
     enter();
+    read_modules();
     for (int m = 0; m < nmodules; m++)
         found[m] = in_list(modules[m].com, ncom, coms, 1) && in_list(COM_BAUD, nbaud, bauds, 0);
     searching = 1;
@@ -202,6 +211,7 @@ uint32_t VxCAN_SearchCANModuleEx(uint8_t ncom, uint8_t *coms, uint8_t nbaud, uin
 uint32_t VxCAN_SearchCANModule(void)
 {
     enter();
+    read_modules();
     for (int m = 0; m < nmodules; m++)
         found[m] = 1;
     searching = 1;

@@ -46,6 +46,28 @@ namespace VxCAN.Tests
             return Boxes(() => Find<Button>(form, button).PerformClick());
         }
 
+        /// <summary>Runs the action; when it opens a dialog of type T, runs handle on that dialog once.</summary>
+        public static List<string> Dialog<T>(Action action, Action<T> handle) where T : Form
+        {
+            bool done = false;
+            var timer = new Timer { Interval = 30 };
+            timer.Tick += (s, e) =>
+            {
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (dialog == null || done) return;
+                done = true;
+                handle(dialog);
+            };
+            timer.Start();
+            try { return Boxes(action); }
+            finally { timer.Stop(); timer.Dispose(); }
+        }
+
+        public static object Field(object target, string name)
+        {
+            return target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
+        }
+
         /// <summary>Pumps messages for the given time, so timers and invoked work run.</summary>
         public static void Pump(int ms)
         {

@@ -178,7 +178,10 @@ namespace VxCAN_Utility_V1._0
             {
                 ret = VxCAN_DotNET.VxCAN_DotNET.VxCAN_Send(port, id, mode, rtr, (byte)data.Length, data);
             }
-            Lbl_Status.Text = ret == 0 ? "" : PortText(row) + ": " + ErrorText(ret);
+            if (ret != 0)
+            {
+                MessageBox.Show(PortText(row) + ": " + ErrorText(ret));
+            }
         }
     }
 }

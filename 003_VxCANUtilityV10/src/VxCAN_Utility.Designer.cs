@@ -638,7 +638,6 @@ namespace VxCAN_Utility_V1._0
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.AutoSize = true;
             this.ClientSize = new System.Drawing.Size(1123, 637);
             this.Controls.Add(this.panel4);
             this.Controls.Add(this.panel3);

@@ -1858,6 +1858,7 @@ namespace VxCAN_Utility_V1._0
                         DateTime TimeStampX = TimeStampsList[k];
                         DateTime NewDatetime = DateTime.Now;
 
+                        TargetTabPage = null;
                         foreach (TabPage tPage in tabControl.TabPages)
                         {
                             if (tPage.Name == vxInfo.VxChartName)

@@ -50,12 +50,12 @@ namespace VxCAN.Tests
             return main.MdiChildren.Cast<MdiChildren>().OrderBy(c => c.Text).ToArray();
         }
 
-        static MdiChildren StartAndRun(params int[] ports)
+        static MdiChildren[] StartAndRun(params int[] ports)
         {
             var main = Start();
             foreach (int p in ports)
                 Enable(main, p);
-            return Run(main).Single();
+            return Run(main);
         }
 
         static void Call(object target, string method, params object[] args)
@@ -82,10 +82,8 @@ namespace VxCAN.Tests
         [Fact]
         public void RunOpensOneWindowPerModuleWithAllPortsActive()
         {
-            var main = Start();
-            for (int p = 0; p < 4; p++)
-                Enable(main, p);
-            var windows = Run(main);
+            var windows = StartAndRun(0, 1, 2, 3);
+            var main = (VxCAN_Utility)windows[0].MdiParent;
             Assert.Equal(new[] { "I-7565-H2", "I-7565M-FD" }, windows.Select(w => w.Text));
             Assert.All(Enumerable.Range(0, 4), p =>
             {
@@ -121,7 +119,7 @@ namespace VxCAN.Tests
         [Fact]
         public void FrameSentOnCan1IsListedOnCan2AndHandedToTheChart()
         {
-            var child = StartAndRun(0, 1);
+            var child = StartAndRun(0, 1).Single();
             var main = (VxCAN_Utility)child.MdiParent;
             var toChart = new List<VxChart.RxDataEventArgs>();
             main._Chart.DataPassed += (s, e) => toChart.Add(e);
@@ -137,7 +135,7 @@ namespace VxCAN.Tests
         [Fact]
         public void ValuesOfFramesSentAppearInTheChartSetUpForPort1AndId123()
         {
-            var child = StartAndRun(0, 1);
+            var child = StartAndRun(0, 1).Single();
             var main = (VxCAN_Utility)child.MdiParent;
             var chart = main._Chart;
             Ui.Boxes(() =>
@@ -163,7 +161,7 @@ namespace VxCAN.Tests
         [InlineData("123", "1 G", "The data must be hex bytes separated by spaces.")]
         public void BadIdOrDataGivesAMessageAndSendsNothing(string id, string data, string message)
         {
-            var child = StartAndRun(0, 1);
+            var child = StartAndRun(0, 1).Single();
             Assert.Equal(new[] { message }, Send(child, 0, id, data));
             Assert.Empty(Rows(child));
             child.MdiParent.Close();
@@ -172,7 +170,7 @@ namespace VxCAN.Tests
         [Fact]
         public void FdFrameOf12BytesArrivesWholeOnTheFdModulesOtherPort()
         {
-            var child = StartAndRun(2, 3);
+            var child = StartAndRun(2, 3).Single();
             Assert.Empty(Send(child, 0, "1ABCDE", "0 1 2 3 4 5 6 7 8 9 A B", true));
             Assert.Equal(new[] { new[] { "CAN2 (VxCANPort 03)", "1ABCDE", "No", "No", "Yes", "12", "00 01 02 03 04 05 06 07 08 09 0A 0B" } }, Rows(child));
             child.MdiParent.Close();
@@ -181,10 +179,8 @@ namespace VxCAN.Tests
         [Fact]
         public void ClosingAWindowClosesItsPortsAndClosingTheProgramRaisesNothing()
         {
-            var main = Start();
-            for (int p = 0; p < 4; p++)
-                Enable(main, p);
-            var windows = Run(main);
+            var windows = StartAndRun(0, 1, 2, 3);
+            var main = (VxCAN_Utility)windows[0].MdiParent;
             windows[0].Close();
             ushort count = 0;
             Assert.Equal(VxCAN_DotNET.VxCAN_DotNET.ERR_VxCANPortError, VxCAN_DotNET.VxCAN_DotNET.VxCAN_RxMsgCount(0, ref count));
@@ -202,10 +198,8 @@ namespace VxCAN.Tests
         [Fact]
         public void WindowsMenuArrangesTwoWindows()
         {
-            var main = Start();
-            for (int p = 0; p < 4; p++)
-                Enable(main, p);
-            var windows = Run(main);
+            var windows = StartAndRun(0, 1, 2, 3);
+            var main = (VxCAN_Utility)windows[0].MdiParent;
             Action<string> click = name => Call(main, name + "_Click", null, EventArgs.Empty);
             click("cascadeToolStripMenuItem");
             Assert.All(windows, w => Assert.Equal(FormBorderStyle.FixedSingle, w.FormBorderStyle));

@@ -32,7 +32,7 @@ namespace VxCAN.Tests
         public ChartTests()
         {
             Directory.CreateDirectory(Dir);
-            Call(Utility, "tSBtn_Chart_Click", null, EventArgs.Empty);
+            Ui.Call(Utility, "tSBtn_Chart_Click", null, EventArgs.Empty);
             Chart = Utility._Chart;
             Closer.Tick += Closer_Tick;
             Closer.Start();
@@ -43,9 +43,9 @@ namespace VxCAN.Tests
             Closer.Stop();
             // The chart's worker and timer run for the life of the program and each holds a
             // thread-pool thread; stopping them keeps later tests from waiting for threads.
-            ((System.Timers.Timer)Get(Chart, "StatusStripTimer")).Stop();
-            Call(Chart, "StopProcessing");
-            ((AutoResetEvent)Get(Chart, "dataAvailableEvent")).Set();
+            ((System.Timers.Timer)Ui.Field(Chart, "StatusStripTimer")).Stop();
+            Ui.Call(Chart, "StopProcessing");
+            ((AutoResetEvent)Ui.Field(Chart, "dataAvailableEvent")).Set();
             foreach (VxChart_Edit_Attribute form in Application.OpenForms.OfType<VxChart_Edit_Attribute>().Where(f => !f.InvokeRequired).ToList())
             {
                 form.Dispose();
@@ -85,16 +85,6 @@ namespace VxCAN.Tests
             }
         }
 
-        static object Call(object target, string method, params object[] args)
-        {
-            return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
-        }
-
-        static object Get(object target, string field)
-        {
-            return target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
-        }
-
         static bool WaitFor(Func<bool> condition)
         {
             for (int i = 0; i < 250 && !condition(); i++)
@@ -105,7 +95,7 @@ namespace VxCAN.Tests
             return condition();
         }
 
-        DataGridView Grid => (DataGridView)Get(Chart, "dgvChartInfo");
+        DataGridView Grid => (DataGridView)Ui.Field(Chart, "dgvChartInfo");
         ParseXML Pxml => Chart.Pxml;
 
         // One Attribute element per "Port|CANID|Name|Type|Start|Endian|Math|Unit", in a UTF-8 file with a BOM.
@@ -132,7 +122,7 @@ namespace VxCAN.Tests
         void OpenXml(string path)
         {
             FilePaths.Enqueue(path);
-            Call(Chart, "tsbOpenXML_Click", null, EventArgs.Empty);
+            Ui.Call(Chart, "tsbOpenXML_Click", null, EventArgs.Empty);
         }
 
         // Opens Speed and Flag with port 0 active, checks Speed and adds a chart named "C1".
@@ -142,7 +132,7 @@ namespace VxCAN.Tests
             OpenXml(WriteXml(Speed, Flag));
             Grid.Rows[0].Cells["dgvCheckBox"].Value = true;
             Ui.Find<TextBox>(Chart, "tbChartName").Text = name;
-            Call(Chart, "pbAddChart_Click", null, EventArgs.Empty);
+            Ui.Call(Chart, "pbAddChart_Click", null, EventArgs.Empty);
             return Chart.tabControl.TabPages[0];
         }
 
@@ -188,7 +178,7 @@ namespace VxCAN.Tests
             string saved = Path.Combine(Dir, "saved.xml");
             FilePaths.Enqueue(saved);
 
-            Call(Chart, "tsbSaveXML_Click", null, EventArgs.Empty);
+            Ui.Call(Chart, "tsbSaveXML_Click", null, EventArgs.Empty);
             OpenXml(saved);
 
             Assert.Equal(new[] { "XML save succeffully" }, Messages);
@@ -206,7 +196,7 @@ namespace VxCAN.Tests
         [InlineData("0", "1A0", "UInt16", "0", "x*(", "Invalid math format: x*(")]
         public void AddAttribute_AddsARowOrReportsTheBadField(string port, string canId, string type, string start, string math, string message)
         {
-            Call(Chart, "tsbAddAttribute_Click", null, EventArgs.Empty);
+            Ui.Call(Chart, "tsbAddAttribute_Click", null, EventArgs.Empty);
             VxChart_Edit_Attribute form = Application.OpenForms.OfType<VxChart_Edit_Attribute>().Single();
             Ui.Find<TextBox>(form, "tbVxCANPort").Text = port;
             Ui.Find<TextBox>(form, "tbCANID").Text = canId;
@@ -228,7 +218,7 @@ namespace VxCAN.Tests
             OpenXml(WriteXml(Speed, Flag));
             DataGridViewCellEventArgs row0 = new DataGridViewCellEventArgs(Grid.Columns["dgvAttributeName"].Index, 0);
 
-            Call(Chart, "dgvChartInfo_CellDoubleClick", Grid, row0);
+            Ui.Call(Chart, "dgvChartInfo_CellDoubleClick", Grid, row0);
             VxChart_Edit_Attribute form = Application.OpenForms.OfType<VxChart_Edit_Attribute>().Single();
             Assert.Equal(new[] { "0", "1A0", "Speed", "UInt16", "0", "Big", "x*0.1", "km" },
                 new[] { "tbVxCANPort", "tbCANID", "tbAttributeName", "cbDataConvertToType", "tbStart", "cbEndian", "tbMath", "tbUnit" }.Select(n => Ui.Find<Control>(form, n).Text));
@@ -241,7 +231,7 @@ namespace VxCAN.Tests
             Assert.Equal("Speed2", Grid.Rows[0].Cells["dgvAttributeName"].Value);
             Assert.Equal("Speed2", Pxml.AttributeName[0]);
 
-            Call(Chart, "dgvChartInfo_CellDoubleClick", Grid, row0);
+            Ui.Call(Chart, "dgvChartInfo_CellDoubleClick", Grid, row0);
             form = Application.OpenForms.OfType<VxChart_Edit_Attribute>().Single();
             Ui.Find<TextBox>(form, "tbAttributeName").Text = "Other";
             Ui.Find<Button>(form, "Btn_Cancel").PerformClick();
@@ -256,7 +246,7 @@ namespace VxCAN.Tests
         {
             OpenXml(WriteXml(Speed, Flag));
 
-            Call(Chart, "dgvChartInfo_CellClick", Grid, new DataGridViewCellEventArgs(Grid.Columns["dgvDelete"].Index, 0));
+            Ui.Call(Chart, "dgvChartInfo_CellClick", Grid, new DataGridViewCellEventArgs(Grid.Columns["dgvDelete"].Index, 0));
 
             Assert.StartsWith("Are you sure to delete VxCANPort(0) CanID(416) Attribute(Speed)", Messages.Single());
             Assert.Equal("Flag", Grid.Rows.Cast<DataGridViewRow>().Single().Cells["dgvAttributeName"].Value);
@@ -310,21 +300,21 @@ namespace VxCAN.Tests
         public void TimePeriodAndLog_SetThePeriodAndWriteOneLinePerValueUntilDisabled()
         {
             ((ToolStripTextBox)Ui.Find<ToolStrip>(Chart, "toolStrip1").Items["tstbTimePeriod"]).Text = "5000";
-            Call(Chart, "tsbSetTimePeriod_Click", null, EventArgs.Empty);
-            Assert.Equal(5000u, Get(Chart, "ChartUpdateTimePeriod"));
+            Ui.Call(Chart, "tsbSetTimePeriod_Click", null, EventArgs.Empty);
+            Assert.Equal(5000u, Ui.Field(Chart, "ChartUpdateTimePeriod"));
             Assert.Equal(new[] { "Set Chart Time Period Success." }, Messages);
 
             TabPage tab = AddChart();
             // The folder chosen in "Set log file path" (a folder dialog), which then enables the log.
             Chart.GetType().GetField("LogFileRootPath", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Chart, Dir);
-            Call(Chart, "enableLogToolStripMenuItem_Click", null, EventArgs.Empty);
+            Ui.Call(Chart, "enableLogToolStripMenuItem_Click", null, EventArgs.Empty);
             string log = Directory.GetFiles(Dir, "*.csv").Single();
 
             SendSpeed(0x01, 0xF4);
             Assert.True(WaitFor(() => File.ReadAllLines(log).Length == 2));
             Assert.StartsWith("0,1A0,Speed,500,x*0.1,50,", File.ReadAllLines(log)[1]);
 
-            Call(Chart, "disableLogToolStripMenuItem_Click", null, EventArgs.Empty);
+            Ui.Call(Chart, "disableLogToolStripMenuItem_Click", null, EventArgs.Empty);
             SendSpeed(0x00, 0x0A);
             Assert.True(WaitFor(() => "1".Equals(SpeedRow(tab).Cells["Value"].Value)));
             Assert.Equal(2, File.ReadAllLines(log).Length);

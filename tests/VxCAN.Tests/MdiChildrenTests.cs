@@ -58,11 +58,6 @@ namespace VxCAN.Tests
             return Run(main);
         }
 
-        static void Call(object target, string method, params object[] args)
-        {
-            target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
-        }
-
         static string[][] Rows(MdiChildren child)
         {
             Ui.Pump(200);
@@ -140,11 +135,11 @@ namespace VxCAN.Tests
             var chart = main._Chart;
             Ui.Boxes(() =>
             {
-                Call(main, "tSBtn_Chart_Click", null, EventArgs.Empty);
-                Call(chart, "edit_AddAttributeSetting", null, new VxChart.VxChart_Add_AttributeEventArgs("1", "123", "Speed", "UInt16", "0", "Big", "x*0.1", "km"));
+                Ui.Call(main, "tSBtn_Chart_Click", null, EventArgs.Empty);
+                Ui.Call(chart, "edit_AddAttributeSetting", null, new VxChart.VxChart_Add_AttributeEventArgs("1", "123", "Speed", "UInt16", "0", "Big", "x*0.1", "km"));
                 Ui.Find<DataGridView>(chart, "dgvChartInfo").Rows[0].Cells["dgvCheckBox"].Value = true;
                 Ui.Find<TextBox>(chart, "tbChartName").Text = "C1";
-                Call(chart, "pbAddChart_Click", null, EventArgs.Empty);
+                Ui.Call(chart, "pbAddChart_Click", null, EventArgs.Empty);
             });
             var row = chart.tabControl.TabPages[0].Controls.OfType<DataGridView>().Single().Rows[0];
             Send(child, 0, "123", "01 F4");
@@ -200,7 +195,7 @@ namespace VxCAN.Tests
         {
             var windows = StartAndRun(0, 1, 2, 3);
             var main = (VxCAN_Utility)windows[0].MdiParent;
-            Action<string> click = name => Call(main, name + "_Click", null, EventArgs.Empty);
+            Action<string> click = name => Ui.Call(main, name + "_Click", null, EventArgs.Empty);
             click("cascadeToolStripMenuItem");
             Assert.All(windows, w => Assert.Equal(FormBorderStyle.FixedSingle, w.FormBorderStyle));
             Assert.NotEqual(windows[0].Location, windows[1].Location);

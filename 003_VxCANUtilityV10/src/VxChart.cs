@@ -2954,7 +2954,6 @@ namespace VxCAN_Utility_V1._0
             this.dgvCheckBox.HeaderText = "";
             this.dgvCheckBox.MinimumWidth = 20;
             this.dgvCheckBox.Name = "dgvCheckBox";
-            this.dgvCheckBox.ReadOnly = true;
             this.dgvCheckBox.Width = 25;
             // 
             // dgvColor

@@ -130,10 +130,22 @@ namespace VxCAN.Tests
         {
             Chart.IsVxCANPortActive[0] = true;
             OpenXml(WriteXml(Speed, Flag));
-            Grid.Rows[0].Cells["dgvCheckBox"].Value = true;
+            Tick(0);
             Ui.Find<TextBox>(Chart, "tbChartName").Text = name;
             Ui.Call(Chart, "pbAddChart_Click", null, EventArgs.Empty);
             return Chart.tabControl.TabPages[0];
+        }
+
+        // Ticks the row's box as a mouse click does: the grid's own mouse handlers at the box's centre,
+        // then the grid's Leave, which the next click (in the chart name box) raises.
+        void Tick(int row)
+        {
+            System.Drawing.Rectangle box = Grid.GetCellDisplayRectangle(Grid.Columns["dgvCheckBox"].Index, row, false);
+            MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, box.X + box.Width / 2, box.Y + box.Height / 2, 0);
+            Ui.Call(Grid, "OnMouseDown", click);
+            Ui.Call(Grid, "OnMouseUp", click);
+            Ui.Call(Grid, "OnMouseClick", click);
+            Ui.Call(Grid, "OnLeave", EventArgs.Empty);
         }
 
         static Series SpeedSeries(TabPage tab) => tab.Controls.OfType<Chart>().Single().Series["Speed"];

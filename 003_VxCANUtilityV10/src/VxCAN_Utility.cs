@@ -1117,7 +1117,7 @@ namespace VxCAN_Utility_V1._0
                     }
                 }
             }
-            if (tView_ModuleList.SelectedNode.Level == 1)
+            if (e.Node.Level == 1)
             {
                 panel3.Visible = true;
 

@@ -204,6 +204,27 @@ namespace VxCAN.Tests
             main.Close();
         }
 
+        [Fact]
+        public void ClickOnAnInitModeModuleOpensTheSettingTool()
+        {
+            var main = Start();
+            var tree = Ui.Find<TreeView>(main, "tView_ModuleList");
+            // As ListModule leaves a serial converter on COM5 that answered in Init mode, on VxCANPort 2.
+            ((System.Data.DataTable)Ui.Field(main, "DTUARTCAN")).Rows.Add(2, 0, "COM5");
+            TreeNode module = tree.Nodes.Add("I-7530 -Init");
+            module.Nodes.Add("CAN1 (VxCANPort 02)").Name = "2";
+            var click = new MouseEventArgs(MouseButtons.Left, 1, module.Bounds.X + 2, module.Bounds.Y + 2, 0);
+            Ui.Call(tree, "OnMouseDown", click);
+            Ui.Call(tree, "OnMouseUp", click);
+
+            var tool = main.MdiChildren.OfType<CANModuleSetting.Form1>().Single();
+            Assert.Equal(new[] { "I-7530", "COM5", "2" }, new[] { tool.ModuleName, tool.COMPortName, tool.VxCANPort });
+            Assert.False(tree.Enabled);
+            tool.Close();
+            Assert.True(tree.Enabled);
+            main.Close();
+        }
+
         /// <summary>How ListModule groups ports into module nodes, and marks modules whose probe fails.</summary>
         [Fact]
         public void ListModuleGroupsPortsByModuleTypeAndMarksMissingModules()

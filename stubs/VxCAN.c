@@ -3,7 +3,8 @@
  * VXCAN_MODULES holds entries "Name,TypeID,COM,Ports" joined by ';' (read on first use; default
  * "I-7565-H2,1004,3,2;I-7565M-FD,1009,4,2", four ports). Every module sits on its COM number at 115200 baud.
  * A frame sent on an open port is queued on every other open port (classic-opened ports get no FD frames).
- * Before any search every module is listed; a search reads VXCAN_MODULES again, and when it finishes it lists the
+ * Before any search every module is listed; a search reads VXCAN_MODULES again, takes SEARCH_MS (its progress is the
+ * elapsed share; VxCAN_StopSearch ends it at once), and when it finishes it lists the
  * modules it found (and closes all ports, since port numbers change). Built by stubs/stubs.targets into libVxCAN.so. */
 #include <errno.h>
 #include <pthread.h>
@@ -28,6 +29,7 @@
 #define QUEUE_LEN 1000
 #define COM_BAUD 115200u
 #define DEFAULT_MODULES "I-7565-H2,1004,3,2;I-7565M-FD,1009,4,2"
+#define SEARCH_MS 3000.0
 
 typedef struct { char name[64]; uint32_t type, com, ports; } Module;
 typedef struct { uint32_t id; uint8_t mode, rtr, fdf, len; uint8_t data[64]; double ts; } Frame;
@@ -41,6 +43,7 @@ static int nmodules;
 static int listed[MAX_MODULES]; /* 1 if the module is in the port list */
 static int found[MAX_MODULES];  /* result of the running search */
 static int searching, percent = 100;
+static double search_start;
 static Port ports[MAX_PORTS];
 static int nports;
 static int log_on[256], log_dirs_made;
@@ -200,6 +203,7 @@ uint32_t VxCAN_SearchCANModuleExAll(uint8_t ncom, uint8_t *coms, uint8_t nbaud, 
         found[m] = in_list(modules[m].com, ncom, coms, 1) && in_list(COM_BAUD, nbaud, bauds, 0);
     searching = 1;
     percent = 0;
+    search_start = now_ms();
     return leave(NO_ERR);
 }
 
@@ -216,6 +220,7 @@ uint32_t VxCAN_SearchCANModule(void)
         found[m] = 1;
     searching = 1;
     percent = 0;
+    search_start = now_ms();
     return leave(NO_ERR);
 }
 
@@ -224,7 +229,7 @@ uint32_t VxCAN_IsSearchCANModuleOK(uint8_t *pct)
     if (!pct)
         return ERR_INVALID;
     enter();
-    if (searching && (percent += 20) >= 100)
+    if (searching && (percent = (int)((now_ms() - search_start) * 100.0 / SEARCH_MS)) >= 100)
         finish_search();
     *pct = (uint8_t)percent;
     return leave(NO_ERR);

@@ -187,6 +187,8 @@ namespace VxCAN_Utility_V1._0
                 }
                 listV_COM.Items.Add(ComPort);
             }
+            // Mono raises no ItemChecked while the list is filled, so the same recount runs here once.
+            listV_COM_ItemChecked(listV_COM, null);
             // The button caption follows whether any ports were saved at all, not whether every
             // listed port is checked.
             if (tempSearchCOMRecord.Length != 0)

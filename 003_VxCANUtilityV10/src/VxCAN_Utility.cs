@@ -337,8 +337,8 @@ namespace VxCAN_Utility_V1._0
                 {
                     bool TrueFalse = true;
                     // Module_tmp counts the ports already placed under this node, starting at 1.
-                    // It is also the CANx number shown in the child text and stored in the CANPort
-                    // column.
+                    // It is also the CANx number shown in the child text, which the CANPort column
+                    // stores.
                     int Module_tmp=1;
                     // Each top-level node scans ports from l, the first port not yet claimed by an
                     // earlier node, and takes the ports whose module name equals its text. A break
@@ -459,7 +459,7 @@ namespace VxCAN_Utility_V1._0
                             // index Rows by Tx_VxCANPort. Defaults are 125000 for both rates,
                             // protocol 0, not enabled and not running, with the same values in the
                             // Last* columns.
-                            DT_En_Module_Conf.Rows.Add(new object[] { ModuleGroup, VXCANModuleName[i], Convert.ToByte(i), Convert.ToByte(Module_tmp), 125000, 125000, 0, false, false, 125000, 125000, 0, false });
+                            DT_En_Module_Conf.Rows.Add(new object[] { ModuleGroup, VXCANModuleName[i], Convert.ToByte(i), Convert.ToByte(cNodeText.Split('(')[0].Substring(3).Trim()), 125000, 125000, 0, false, false, 125000, 125000, 0, false });
                             if (status != null)
                             {
                                 if (status[i] == 2)
@@ -1227,6 +1227,7 @@ namespace VxCAN_Utility_V1._0
                         CB_CANProtocol.SelectedIndex = 0;
                     }
                     CB_CANBR.Enabled = true;
+                    CB_CANFDBR.Enabled = true;
                     CB_CANBR.Visible = true;
                     label5.Visible = true;
                     CB_CANProtocol.Visible = true;

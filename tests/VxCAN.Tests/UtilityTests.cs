@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
@@ -33,19 +34,22 @@ namespace VxCAN.Tests
                 .SelectMany(n => n.Nodes.Cast<TreeNode>()).Single(n => n.Name == port.ToString());
         }
 
-        /// <summary>Opens the search dialog from the magnifier, lets choose act in it, and waits for the search to end.</summary>
-        static void Search(VxCAN_Utility main, Action<AdvSearch> choose)
+        /// <summary>Opens the search dialog from the magnifier, lets choose act in it, waits for the search to end
+        /// and returns the texts of the message boxes.</summary>
+        static List<string> Search(VxCAN_Utility main, Action<AdvSearch> choose)
         {
-            Ui.Dialog(() => Ui.Find<Button>(main, "Btn_Search").PerformClick(), choose);
+            var boxes = Ui.Dialog(() => Ui.Find<Button>(main, "Btn_Search").PerformClick(), choose);
             var bar = Ui.Find<ProgressBar>(main, "pBar_SearchModule");
-            for (int i = 0; i < 300 && bar.Visible; i++)
+            for (int i = 0; i < 600 && bar.Visible; i++)
                 Ui.Pump(10);
+            return boxes;
         }
 
         /// <summary>Lists every virtual module again, as a search of all of them does.</summary>
         static void SearchAll(VxCAN_Utility main, string modules = Default)
         {
             Environment.SetEnvironmentVariable("VXCAN_MODULES", modules);
+            ((System.Data.DataTable)Ui.Field(main, "DT_En_Module_Conf")).Rows.Clear(); // as the search dialog's close does
             typeof(VxCAN_Utility).GetMethod("DoSearchModule", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(main, null);
             Ui.Pump(100);
         }
@@ -93,11 +97,14 @@ namespace VxCAN.Tests
                 Assert.Equal(DefaultTree.Take(3), Tree(main));
 
                 // Nothing ticked: the warning, and a search that finds nothing.
-                var warning = Ui.Dialog(() => Ui.Find<Button>(main, "Btn_Search").PerformClick(), (AdvSearch d) =>
+                var warning = Search(main, d =>
                 {
                     Ui.Find<ListView>(d, "listV_COM").Items[0].Checked = false;
                     Ui.Find<Button>(d, "Btn_Confirm").PerformClick();
                 });
+                Assert.StartsWith("There are no COM ports been selected.", warning.Single());
+                // Opened again, with nothing saved now, and confirmed as it opens: the same warning.
+                warning = Search(main, d => Ui.Find<Button>(d, "Btn_Confirm").PerformClick());
                 Assert.StartsWith("There are no COM ports been selected.", warning.Single());
             }
             finally
@@ -112,8 +119,10 @@ namespace VxCAN.Tests
         {
             var main = Start();
             var stop = Ui.Find<Button>(main, "Btn_Stop");
-            var timer = new Timer { Interval = 5 };
-            timer.Tick += (s, e) => { if (stop.Enabled) { timer.Stop(); stop.PerformClick(); } };
+            // Pressed as a person would, a while after the search starts.
+            bool pressed = false;
+            var timer = new Timer { Interval = 500 };
+            timer.Tick += (s, e) => { timer.Stop(); pressed = stop.Enabled; stop.PerformClick(); };
             timer.Start();
             Search(main, d =>
             {
@@ -123,6 +132,7 @@ namespace VxCAN.Tests
                 Ui.Find<Button>(d, "Btn_Confirm").PerformClick();
             });
             timer.Dispose();
+            Assert.True(pressed);
             Assert.False(stop.Enabled);
             Assert.Equal(DefaultTree, Tree(main));
             main.Close();
@@ -166,6 +176,20 @@ namespace VxCAN.Tests
             Assert.True(Ui.Find<ComboBox>(main, "CB_CANFDBR").Visible);
             Assert.Equal(15, Ui.Find<ComboBox>(main, "CB_CANFDBR").Items.Count);
             Assert.Equal("CAN FD", Ui.Find<ComboBox>(main, "CB_CANProtocol").SelectedItem);
+            main.Close();
+        }
+
+        [Fact]
+        public void FdDataRateListIsUsableAfterAClassicPortWasConfirmed()
+        {
+            var main = Start();
+            var tree = Ui.Find<TreeView>(main, "tView_ModuleList");
+            tree.SelectedNode = Port(main, 0);
+            Ui.Find<CheckBox>(main, "Chk_EnablePort").Checked = true;
+            Ui.Click(main, "Btn_Confirm");
+            tree.SelectedNode = Port(main, 2);
+            Assert.True(Ui.Find<ComboBox>(main, "CB_CANBR").Enabled);
+            Assert.True(Ui.Find<ComboBox>(main, "CB_CANFDBR").Enabled);
             main.Close();
         }
 
@@ -241,6 +265,9 @@ namespace VxCAN.Tests
                     "PISO-CAN400U (Non Exist) gray", "  CAN1 (VxCANPort 04) gray", "  CAN2 (VxCANPort 05) gray", "  CAN3 (VxCANPort 06) gray", "  CAN4 (VxCANPort 07) gray",
                     "PISO-CAN200U-FD (Non Exist) gray", "  CAN1 (VxCANPort 08) gray", "  CAN2 (VxCANPort 09) gray",
                 }, Tree(main));
+                // The CANPort column holds the number each child's text shows.
+                Assert.Equal(new byte[] { 1, 1, 1, 2, 1, 2, 3, 4, 1, 2 },
+                    ((System.Data.DataTable)Ui.Field(main, "DT_En_Module_Conf")).Rows.Cast<System.Data.DataRow>().Select(r => (byte)r["CANPort"]));
                 // A missing module's ports can't be selected.
                 var tree = Ui.Find<TreeView>(main, "tView_ModuleList");
                 tree.SelectedNode = Port(main, 4);

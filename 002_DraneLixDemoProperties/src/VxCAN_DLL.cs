@@ -36,11 +36,14 @@ namespace DraneLix_Demo.Properties
         public static extern uint VxCAN_IsSearchCANModuleOK(ref byte Percentage);
 
         /// <summary>
-        /// No CharSet is given, so the string arrays are marshalled as ANSI pointers in the input
-        /// direction. Every list is indexed by the same port position.
+        /// A string array would only be marshalled in the input direction, so the names and
+        /// versions are filled through the library's wrapper, which copies them back. Every list
+        /// is indexed by the same port position.
         /// </summary>
-        [DllImport("VxCAN.dll", EntryPoint = "VxCAN_TotalCANPort", CallingConvention = CallingConvention.StdCall)]
-        public static extern uint VxCAN_TotalCANPort(ref byte TotalVxCANPort, uint[] VxCAN_NameIDList, uint[] VxCAN_IDList, uint[] VxCAN_COMPortBaudRate, string[] VxCAN_NameStr, string[] VxCAN_VerStr, byte[] VxCAN_LocalPortIDList);
+        public static uint VxCAN_TotalCANPort(ref byte TotalVxCANPort, uint[] VxCAN_NameIDList, uint[] VxCAN_IDList, uint[] VxCAN_COMPortBaudRate, string[] VxCAN_NameStr, string[] VxCAN_VerStr, byte[] VxCAN_LocalPortIDList)
+        {
+            return VxCAN_DotNET.VxCAN_DotNET.VxCAN_TotalCANPort(ref TotalVxCANPort, VxCAN_NameIDList, VxCAN_IDList, VxCAN_COMPortBaudRate, VxCAN_NameStr, VxCAN_VerStr, VxCAN_LocalPortIDList);
+        }
 
         [DllImport("VxCAN.dll", EntryPoint = "VxCAN_OpenCAN", CallingConvention = CallingConvention.StdCall)]
         public static extern uint VxCAN_OpenCAN(byte VxCANPort, uint CANBaudRate);

@@ -35,6 +35,11 @@ namespace VxCAN.Tests
                 grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["VxCAN_NameStr"].Value));
             Assert.Equal("V1.00", grid["VxCAN_VerStr", 2].Value);
             Assert.Equal((byte)2, grid["VxCAN_LocalPortIDList", 3].Value);
+            // The library's second declaration set lists the same names.
+            var names = new string[50];
+            typeof(VxCAN_DotNET.VxCAN_DotNET).Assembly.GetType("DraneLix_Demo.Properties.VxCAN_DLL").GetMethod("VxCAN_TotalCANPort")
+                .Invoke(null, new object[] { (byte)0, new uint[50], new uint[50], new uint[50], names, new string[50], new byte[50] });
+            Assert.Equal("I-7565M-FD", names[2]);
             Ui.Boxes(form.Close);
         }
 

@@ -1,6 +1,8 @@
 // Stand-in for WMI (System.Management), which Mono does not implement: the query for serial ports
-// yields one device per COM number that the VxCAN stand-in reports.
+// yields one device per COM number that the VxCAN stand-in reports, and the object
+// "Win32_Process.Handle='n'" gives process n's ParentProcessId from /proc.
 using System.Collections.Generic;
+using System.IO;
 
 namespace System.Management
 {
@@ -24,6 +26,7 @@ namespace System.Management
     {
         readonly string Caption;
 
+        /// <summary>Takes a serial device's caption, or the path of a process.</summary>
         public ManagementObject(string caption)
         {
             Caption = caption;
@@ -31,6 +34,12 @@ namespace System.Management
 
         public object GetPropertyValue(string propertyName)
         {
+            if (propertyName == "ParentProcessId")
+            {
+                // The parent is the second field after the name in /proc/n/stat.
+                string Stat = File.ReadAllText("/proc/" + Caption.Split('\'')[1] + "/stat");
+                return uint.Parse(Stat.Substring(Stat.LastIndexOf(')') + 2).Split(' ')[1]);
+            }
             return propertyName == "Caption" ? Caption : null;
         }
     }

@@ -17,6 +17,7 @@ using System.Net.NetworkInformation;
 using System.IO;
 using System.Linq;
 using System.Diagnostics;
+using System.Management;
 using System.Text.RegularExpressions;
 
 namespace VxCAN_Utility_V1._0
@@ -539,8 +540,9 @@ namespace VxCAN_Utility_V1._0
                                 case (UInt32)1009: // PISO-CAN100, I-7565M-FD
                                     // This type is probed on a worker thread, so a hung open holds
                                     // the UI thread only until the Join timeout. A failure is
-                                    // written back through Invoke, which grays the child node and
-                                    // adds " (Non Exist)" to it rather than to the parent.
+                                    // written back through BeginInvoke, which does not wait for the
+                                    // joining UI thread, and grays the child node and adds
+                                    // " (Non Exist)" to it rather than to the parent.
                                     Thread tt = new Thread(() => {
                                         byte i_copy = (byte)i;
                                         TreeNode cNodeCopy=cNode;
@@ -552,7 +554,7 @@ namespace VxCAN_Utility_V1._0
                                             {
                                                 if (tView_ModuleList.InvokeRequired)
                                                 {
-                                                    tView_ModuleList.Invoke(new Action(() =>
+                                                    tView_ModuleList.BeginInvoke(new Action(() =>
                                                     {
                                                         lock (LockCNode)
                                                         {
@@ -647,6 +649,7 @@ namespace VxCAN_Utility_V1._0
                                     {
                                         OutputDebugString("Verify I-7540D Failed: " + ex.Message);
                                         MessageBox.Show("Verify I-7540D Failed: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                                        TrueFalse = false;
                                     }
                                     break;
                                 case (UInt32)2000:
@@ -759,7 +762,7 @@ namespace VxCAN_Utility_V1._0
                                                     BoardStr ="PISO-CAN400U-FD";
                                                     break;
                                            }
-                                            if (BoardStr != String.Empty && BoardStr != VXCANModuleName[i])
+                                            if (BoardStr != String.Empty && BoardStr == VXCANModuleName[i])
                                             {
                                                 ret = PISOCANFD.CANFD_CloseBoard((byte)ModuleBaseAddr[i]);
                                             }
@@ -1604,12 +1607,17 @@ namespace VxCAN_Utility_V1._0
 
             foreach (Process process in Process.GetProcessesByName("conhost")) //for console of VCI & ZLG
             {
-                process.Kill();
+                // Only the console hosts this program started are ended, not other programs'.
+                if (Convert.ToInt32(new ManagementObject("Win32_Process.Handle='" + process.Id + "'").GetPropertyValue("ParentProcessId")) == Process.GetCurrentProcess().Id)
+                    process.Kill();
             }
 
             #region Clean VxCANLogger Log
             // Age is measured from creation time against one timestamp taken before both scans.
-            // Anything older than three days is removed.
+            // Anything older than three days is removed. There is nothing to clean when the
+            // driver never made the folder.
+            if (!Directory.Exists("C:\\VxCANLogger\\"))
+                return;
             DateTime now = DateTime.Now;
             var files = new DirectoryInfo("C:\\VxCANLogger\\")
                 .GetFiles("*.txt")
@@ -1731,6 +1739,7 @@ namespace VxCAN_Utility_V1._0
                 }
                 catch (Exception ex)
                 {
+                    sp.Close();
                     MessageBox.Show(ex.Message);
                     throw (ex);
                 }
@@ -1742,12 +1751,14 @@ namespace VxCAN_Utility_V1._0
         /// <summary>
         /// Sums every character except the last two, keeps the low byte and compares it, as
         /// upper-case hex, with those two characters. Example: "AB83" gives 0x41 + 0x42 = 0x83, so
-        /// true. The input needs at least two characters.
+        /// true. Input shorter than two characters gives false.
         /// </summary>
         private bool CalculateCheckSum1(string _str)//for I-7530
         {
             bool result = false;
             char[] cmdchar = _str.ToCharArray();
+            if (cmdchar.Length < 2)
+                return result;
             UInt16 cs1 = 0;
             for (int i = 0; i < cmdchar.Length - 2; i++)
             {

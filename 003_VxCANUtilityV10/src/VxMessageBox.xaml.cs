@@ -51,7 +51,10 @@ namespace VxCAN_Utility_V1._0
         private void SetIcon(VxMessageBoxIcon IconType)
         {
             // Set the top-left window icon using the VxCAN Utility app icon
-            IconImage.Source = new BitmapImage(new Uri(@"C:\Dev\VxCAN_Utility\VxCAN_Utility_V1.5 - Progressing\VxCAN_Utility_V1.0\ModuleImg\VxCAN Utility.ico", UriKind.RelativeOrAbsolute));
+            IconImage.Source = System.Windows.Interop.Imaging.CreateBitmapSourceFromHIcon(
+                System.Drawing.Icon.ExtractAssociatedIcon(System.Reflection.Assembly.GetEntryAssembly().Location).Handle,
+                Int32Rect.Empty,
+                BitmapSizeOptions.FromEmptyOptions());
             IconImage.Visibility = Visibility.Visible;
 
             Icon icon = null;

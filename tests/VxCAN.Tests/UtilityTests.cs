@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
@@ -65,8 +67,26 @@ namespace VxCAN.Tests
         {
             var main = Start();
             Assert.Equal(DefaultTree, Tree(main));
-            main.Close();
-            Assert.True(main.IsDisposed);
+            // Closing ends the console hosts this program started, not another program's, and
+            // needs no logger folder.
+            string conhost = Path.Combine(Path.GetTempPath(), "conhost");
+            File.Copy("/bin/sleep", conhost, true);
+            var own = Process.Start(conhost, "30");
+            var sh = Process.Start(new ProcessStartInfo("sh", "-c '" + conhost + " 30 >/dev/null & echo $!'") { RedirectStandardOutput = true, UseShellExecute = false });
+            var other = Process.GetProcessById(int.Parse(sh.StandardOutput.ReadLine()));
+            Directory.Delete("C:/VxCANLogger", true);
+            try
+            {
+                main.Close();
+                Assert.True(main.IsDisposed);
+                Assert.True(own.WaitForExit(2000));
+                Assert.False(other.HasExited);
+            }
+            finally
+            {
+                foreach (var p in new[] { own, other })
+                    if (!p.HasExited) p.Kill();
+            }
         }
 
         [Fact]
@@ -256,17 +276,19 @@ namespace VxCAN.Tests
             var main = Start();
             try
             {
-                SearchAll(main, "I-7565-H1,1003,5,1;I-7565-H1,1003,6,1;I-7565-H2,1004,3,2;PISO-CAN400U,2004,7,4;PISO-CAN200U-FD,2011,8,2");
+                SearchAll(main, "I-7565-H1,1003,5,1;I-7565-H1,1003,6,1;I-7565-H2,1004,3,2;PISO-CAN400U,2004,7,4;PISO-CAN200U-FD,2011,8,2;PISO-CAN400U-FD,2011,9,2");
                 Assert.Equal(new[]
                 {
                     "I-7565-H1", "  CAN1 (VxCANPort 00)",
                     "I-7565-H1", "  CAN1 (VxCANPort 01)",
                     "I-7565-H2", "  CAN1 (VxCANPort 02)", "  CAN2 (VxCANPort 03)",
                     "PISO-CAN400U (Non Exist) gray", "  CAN1 (VxCANPort 04) gray", "  CAN2 (VxCANPort 05) gray", "  CAN3 (VxCANPort 06) gray", "  CAN4 (VxCANPort 07) gray",
-                    "PISO-CAN200U-FD (Non Exist) gray", "  CAN1 (VxCANPort 08) gray", "  CAN2 (VxCANPort 09) gray",
+                    // The FD board on 8 reports its name; the one on 9 reports another.
+                    "PISO-CAN200U-FD", "  CAN1 (VxCANPort 08)", "  CAN2 (VxCANPort 09)",
+                    "PISO-CAN400U-FD (Non Exist) gray", "  CAN1 (VxCANPort 10) gray", "  CAN2 (VxCANPort 11) gray",
                 }, Tree(main));
                 // The CANPort column holds the number each child's text shows.
-                Assert.Equal(new byte[] { 1, 1, 1, 2, 1, 2, 3, 4, 1, 2 },
+                Assert.Equal(new byte[] { 1, 1, 1, 2, 1, 2, 3, 4, 1, 2, 1, 2 },
                     ((System.Data.DataTable)Ui.Field(main, "DT_En_Module_Conf")).Rows.Cast<System.Data.DataRow>().Select(r => (byte)r["CANPort"]));
                 // A missing module's ports can't be selected.
                 var tree = Ui.Find<TreeView>(main, "tView_ModuleList");

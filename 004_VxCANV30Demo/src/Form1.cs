@@ -81,15 +81,17 @@ namespace VxCAN_V3._0_Demo
             if (Status == VxCAN_DotNET.VxCAN_DotNET.VXCAN_NO_ERR)
             {
                 // Runs on the UI thread, so the form does not respond until the reported progress
-                // reaches the bar's Maximum, which is 100 since the designer leaves it unset.
-                while(pBar_SearchModule.Value < pBar_SearchModule.Maximum)
+                // reaches the bar's Maximum, which is 100 since the designer leaves it unset, or
+                // the progress query fails.
+                while(pBar_SearchModule.Value < pBar_SearchModule.Maximum && Status == VxCAN_DotNET.VxCAN_DotNET.VXCAN_NO_ERR)
                 {
                     //讀搜尋進度PorgressBar
                     Status = VxCAN_DotNET.VxCAN_DotNET.VxCAN_IsSearchCANModuleOK(ref SearchDone);
                     pBar_SearchModule.Value = Convert.ToInt32(SearchDone);
                 }
 
-                MessageBox.Show("Search Done!");
+                if (Status == VxCAN_DotNET.VxCAN_DotNET.VXCAN_NO_ERR)
+                    MessageBox.Show("Search Done!");
             }
         }
 

@@ -755,9 +755,11 @@ namespace VxCAN_Utility_V1._0
                 if (exponent == -127)
                 {
 
-                    // Denormalized number
+                    // Denormalized number: no leading 1, and the scale is 2^-126, as for the
+                    // smallest normal exponent.
 
                     fraction = (float)mantissa / (1 << 23);
+                    exponent = -126;
 
                 }
 
@@ -799,6 +801,14 @@ namespace VxCAN_Utility_V1._0
                 {
                     MathExpression = MathExpression.Replace("x", tmpXString);
                     value = vxMath.EvaluateExpression(MathExpression);
+
+                    if (double.IsNaN(value) || double.IsInfinity(value))
+                    {
+                        ErrMSG = "Error: " + (double.IsNaN(value) ? "NaN(Not a Number)" : "IsInfinity") + ", Raw Data(" + BitConverter.ToString(Tmp) + ", return default value 0.)";
+                        OutputDebugString(ErrMSG);
+                        ConvertedRawData = ErrMSG;
+                        return 0;
+                    }
                 }
                 else
                 {

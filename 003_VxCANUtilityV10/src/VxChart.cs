@@ -246,9 +246,14 @@ namespace VxCAN_Utility_V1._0
         /// </summary>
         private void OnTimedEvent(Object source, ElapsedEventArgs e)
         {
-            if (isProcessing) return; // 如果正在處理，跳過此次調用
+            // The flag is tested and set under the batch lock, so two ticks that start together
+            // cannot both take a batch.
+            lock (LockUpdateChartList)
+            {
+                if (isProcessing) return; // 如果正在處理，跳過此次調用
 
-            isProcessing = true;
+                isProcessing = true;
+            }
 
 
 
@@ -522,12 +527,12 @@ namespace VxCAN_Utility_V1._0
                         sb.AppendLine("<Attribute>");
                         sb.AppendLine($"<VxCANPort>{Pxml.VxCANPort[i]}</VxCANPort>");
                         sb.AppendLine("<CANID>" + Pxml.CANID[i] + "</CANID>");
-                        sb.AppendLine("<Name>" + Pxml.AttributeName[i] + "</Name>");
+                        sb.AppendLine("<Name>" + System.Security.SecurityElement.Escape(Pxml.AttributeName[i]) + "</Name>");
                         sb.AppendLine("<DataConvertToType>" + Pxml.DataConvertToType[i] + "</DataConvertToType>");
                         sb.AppendLine($"<Start>{Pxml.Start[i]}</Start>");
                         sb.AppendLine("<Endian>" + Pxml.Endian[i] + "</Endian>");
-                        sb.AppendLine("<Math>" + Pxml.Math[i] + "</Math>");
-                        sb.AppendLine("<Unit>" + Pxml.Unit[i] + "</Unit>");
+                        sb.AppendLine("<Math>" + System.Security.SecurityElement.Escape(Pxml.Math[i]) + "</Math>");
+                        sb.AppendLine("<Unit>" + System.Security.SecurityElement.Escape(Pxml.Unit[i]) + "</Unit>");
                         sb.AppendLine("</Attribute>");
                     }
                     sb.AppendLine("</DataAttributes>");
@@ -556,11 +561,12 @@ namespace VxCAN_Utility_V1._0
         // Set Chart Update Time period
         private void tsbSetTimePeriod_Click(object sender, EventArgs e)
         {
-            if (tstbTimePeriod.Text != "")
+            // Empty text, or text that is not a whole number of milliseconds that fits, sets nothing.
+            if (uint.TryParse(tstbTimePeriod.Text, out uint Period))
             {
                 // The period is in milliseconds. UpdateChart reads it for every point, so the
                 // change applies to all charts from the next point on.
-                ChartUpdateTimePeriod = Convert.ToUInt32(tstbTimePeriod.Text.ToString());
+                ChartUpdateTimePeriod = Period;
                 MessageBox.Show($"Set Chart Time Period Success.", "VxChart", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
@@ -749,7 +755,8 @@ namespace VxCAN_Utility_V1._0
             }
             try
             {
-                VxChartInfo vxChartInfosTemp = new VxChartInfo();
+                // Found by name, so a chart whose rows all show the port-closed marker is removed too.
+                VxChartInfo vxChartInfosTemp = VxChartInfos.Find(v => v.VxChartName == selectedTabPage.Text);
                 foreach (Control control in selectedTabPage.Controls)
                 {
                     if (control is DataGridView dgv)
@@ -1079,6 +1086,7 @@ namespace VxCAN_Utility_V1._0
                 settings.ValidationType = ValidationType.Schema;
                 settings.Schemas = schemaSet;
                 settings.ValidationEventHandler += ValidationCallBack;
+                settings.CloseInput = true;
 
                 // Reading every node through to the end is what makes the reader validate the
                 // whole document; the loop body has nothing to do.
@@ -1649,6 +1657,9 @@ namespace VxCAN_Utility_V1._0
                     RxDateTime = rxData.RxDateTime;
                     try
                     {
+                        // Held for the whole match, so adding or closing a chart cannot change
+                        // the list while it is walked.
+                        lock (LockVxChartInfos)
                         for (int i = 0; i < VxChartInfos.Count; i++)
                         {
                             for (int j = 0; j < VxChartInfos[i].VxCANPorts.Count; j++)
@@ -1737,12 +1748,13 @@ namespace VxCAN_Utility_V1._0
                 //This control can check dgvChartInfo's cell
                 if (row.Cells["dgvVxCANPort"].Value != null && row.Cells["dgvVxCANPort"].Value.ToString() == e.VxCANPort.ToString())
                 {
-                    if (e.IsActive)
+                    // A row whose attribute is in an open chart stays locked.
+                    if (e.IsActive && !VxChartInfos.Any(v => v.dgvRowIndexs.Contains(row.Index)))
                     {
                         row.Cells["dgvCheckBox"].ReadOnly = false;
                         row.DefaultCellStyle.BackColor = Color.White;
                     }
-                    else
+                    else if (!e.IsActive)
                     {
                         row.Cells["dgvCheckBox"].Value = false;
                         row.Cells["dgvCheckBox"].ReadOnly = true;
@@ -1850,7 +1862,8 @@ namespace VxCAN_Utility_V1._0
                     lock (LockChart)
                     {
                         VxChartInfo vxInfo = ChartInfoList[k];
-                        int VxChartInfosIndex = VxChartInfoIndexList[k];
+                        // Looked up again, as closing an earlier chart moves the later ones down.
+                        int VxChartInfosIndex = VxChartInfos.IndexOf(vxInfo);
                         int vxIndexTarget = TargetIndexList[k];
                         byte vxCANPort = VxCANPortList[k];
                         uint ID = IdList[k];
@@ -1882,6 +1895,7 @@ namespace VxCAN_Utility_V1._0
                                             {
                                                 chartt.EndInit();
                                                 chartt.ResumeLayout();
+                                                ResumeDrawing(chartt);
                                             }));
                                         }
                                         else
@@ -1942,7 +1956,7 @@ namespace VxCAN_Utility_V1._0
                                             string MathExpress = vxInfo.Maths[vxIndexTarget];
                                             DoubleResult = RxDataConvertToSignedByte(Data, StartByteIndex, MathExpress, out ConvertedRawData);
                                             UpdateChart(chart, series, NewDatetime, DoubleResult);
-                                            SetDgvValue(vxCANPort, ID, VxChartInfos[VxChartInfosIndex].AttributeNames[vxIndexTarget], DoubleResult.ToString(), VxChartInfos[VxChartInfoIndexList[k]].HasHandleCounts[vxIndexTarget], ConvertedRawData);
+                                            SetDgvValue(vxCANPort, ID, VxChartInfos[VxChartInfosIndex].AttributeNames[vxIndexTarget], DoubleResult.ToString(), VxChartInfos[VxChartInfosIndex].HasHandleCounts[vxIndexTarget], ConvertedRawData);
                                             lock (LockWriteLog)
                                             {
                                                 WriteLog(vxCANPort.ToString(), ID.ToString("X"), vxInfo.AttributeNames[vxIndexTarget].ToString(), ConvertedRawData, vxInfo.Maths[vxIndexTarget], DoubleResult.ToString(), NewDatetime);
@@ -1953,7 +1967,7 @@ namespace VxCAN_Utility_V1._0
                                             string MathExpress = vxInfo.Maths[vxIndexTarget];
                                             DoubleResult = RxDataConvertToUnsignedByte(Data, StartByteIndex, MathExpress, out ConvertedRawData);
                                             UpdateChart(chart, series, NewDatetime, DoubleResult);
-                                            SetDgvValue(vxCANPort, ID, VxChartInfos[VxChartInfosIndex].AttributeNames[vxIndexTarget], DoubleResult.ToString(), VxChartInfos[VxChartInfoIndexList[k]].HasHandleCounts[vxIndexTarget], ConvertedRawData);
+                                            SetDgvValue(vxCANPort, ID, VxChartInfos[VxChartInfosIndex].AttributeNames[vxIndexTarget], DoubleResult.ToString(), VxChartInfos[VxChartInfosIndex].HasHandleCounts[vxIndexTarget], ConvertedRawData);
                                             lock (LockWriteLog)
                                             {
                                                 WriteLog(vxCANPort.ToString(), ID.ToString("X"), vxInfo.AttributeNames[vxIndexTarget].ToString(), ConvertedRawData, vxInfo.Maths[vxIndexTarget], DoubleResult.ToString(), NewDatetime);

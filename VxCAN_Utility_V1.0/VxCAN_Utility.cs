@@ -32,7 +32,7 @@ namespace VxCAN_Utility_V1._0
         private bool SystemLog = false;
         private string[] _VxCAN_VerStr = new string[50];
         private bool toggle = false;
-        private readonly object LockCNode = new object(); bool Flag = true;
+        private readonly object LockCNode = new object(); bool IsCascadeLayout = true;
         [DllImport("kernel32.dll", EntryPoint = "OutputDebugString")]
         public static extern void OutputDebugString(string lpOutputString);
         public VxChart _Chart = new VxChart();
@@ -64,8 +64,7 @@ namespace VxCAN_Utility_V1._0
             // the text, is stored as CANUI, so line order matters.
             if (File.Exists(Environment.CurrentDirectory + @"\ProtocolList.txt"))
             {
-                string[] ProtocolList = new string[0];
-                ProtocolList = File.ReadAllLines(Environment.CurrentDirectory + @"\ProtocolList.txt");
+                string[] ProtocolList = File.ReadAllLines(Environment.CurrentDirectory + @"\ProtocolList.txt");
                 for (int i = 0; i < ProtocolList.Length; i++)
                 {
                     CB_CANProtocol.Items.Add(ProtocolList[i]);
@@ -143,7 +142,7 @@ namespace VxCAN_Utility_V1._0
             pBar_SearchModule.Visible = true;
             Label_ProgressBarValue.Visible = true;
             pBar_SearchModule.Value = 0;
-            if (VxCAN_DotNET.VxCAN_DotNET.VxCAN_SearchCANModule() == (uint)0)
+            if (VxCAN_DotNET.VxCAN_DotNET.VxCAN_SearchCANModule() == 0)
             {
                 int t = 0;
                 int pro_tmp=0;
@@ -202,7 +201,7 @@ namespace VxCAN_Utility_V1._0
             {
                 // status per port: 0 answered, 1 answered in checksum mode, 2 did not answer or
                 // the check threw.
-                status = new byte[(int)TotalPort];
+                status = new byte[TotalPort];
                 // No base address is expected to equal this value, so the first port always opens
                 // a top-level node. After that, a new node starts whenever the base address
                 // differs from the previous port's, so ports of one module must be adjacent.
@@ -336,7 +335,7 @@ namespace VxCAN_Utility_V1._0
                 this.Refresh();
                 foreach (TreeNode Node in tView_ModuleList.Nodes)
                 {
-                    bool TrueFalse = true;
+                    bool IsModuleExist = true;
                     // Module_tmp counts the ports already placed under this node, starting at 1.
                     // It is also the CANx number shown in the child text, which the CANPort column
                     // stores.
@@ -366,7 +365,7 @@ namespace VxCAN_Utility_V1._0
                             // Two-port group: counts 1 and 2 become CAN1 and CAN2. An odd count
                             // above 2 (3, 5, …) leaves the port for the next node. Later even
                             // counts are labelled CAN2.
-                            if (ModuleType[i] == (UInt32)1004 || ModuleType[i] == (UInt32)1009 || ModuleType[i] == (UInt32)1008 || ModuleType[i] == 2000 || ModuleType[i] == 2003 || ModuleType[i] == 2011 || ModuleType[i] == 2006 || ModuleType[i] == 2008 || ModuleType[i] == 1011 || ModuleType[i] == 1010)
+                            if (ModuleType[i] == 1004 || ModuleType[i] == 1009 || ModuleType[i] == 1008 || ModuleType[i] == 2000 || ModuleType[i] == 2003 || ModuleType[i] == 2011 || ModuleType[i] == 2006 || ModuleType[i] == 2008 || ModuleType[i] == 1011 || ModuleType[i] == 1010)
                             {
                                 int module_index=0;
                                 if (Module_tmp > 2)
@@ -385,7 +384,7 @@ namespace VxCAN_Utility_V1._0
                             // Four-port group: counts 1–4 stay under this node and 5, 9, … hand
                             // the port on. Other counts above 4 are labelled by the count modulo
                             // 4, e.g. 6 → CAN2.
-                            if (ModuleType[i] == (UInt32)2001 || ModuleType[i] == (UInt32)2004 || ModuleType[i] == (UInt32)2007 || ModuleType[i] == (UInt32)2009 || ModuleType[i] == (UInt32)2012)
+                            if (ModuleType[i] == 2001 || ModuleType[i] == 2004 || ModuleType[i] == 2007 || ModuleType[i] == 2009 || ModuleType[i] == 2012)
                             {
                                 int module_index = 0;
                                 if (Module_tmp > 4)
@@ -403,7 +402,7 @@ namespace VxCAN_Utility_V1._0
 
                             // Eight-port group: the same rule with 8, so the ninth matching port
                             // starts a new node.
-                            if (ModuleType[i] == (UInt32)2005)
+                            if (ModuleType[i] == 2005)
                             {
                                 int module_index = 0;
                                 if (Module_tmp > 8)
@@ -423,7 +422,7 @@ namespace VxCAN_Utility_V1._0
                             // UART modules only: keep the parent's "-Init" suffix in step with the
                             // Status this port got during the serial check (0 adds it, anything
                             // else removes it).
-                            if (ModuleType[i] == (UInt32)1001 || ModuleType[i] == (UInt32)1002 || ModuleType[i] == (UInt32)1005 || ModuleType[i] == (UInt32)1007)
+                            if (ModuleType[i] == 1001 || ModuleType[i] == 1002 || ModuleType[i] == 1005 || ModuleType[i] == 1007)
                             {
                                 for (int dt_idx = 0; dt_idx < DTUARTCAN.Rows.Count; dt_idx++)
                                 {
@@ -485,8 +484,8 @@ namespace VxCAN_Utility_V1._0
                             }
                             switch (ModuleType[i])
                             {
-                                case (UInt32)1003:
-                                case (UInt32)1004:
+                                case 1003:
+                                case 1004:
                                     if (VXCANModuleName[i] == "I-7565-H2")  //2014/6/19 I-7565-H2不支援可讀SID，故用VCI搜尋不到為某些版本?7565-H2
                                     {
                                         byte vType = 2;
@@ -499,7 +498,7 @@ namespace VxCAN_Utility_V1._0
                                         ret = (uint)VCI_CAN_DotNET.VCI_SDK.VCI_OpenCAN_NoStruct((byte)ModuleBaseAddr[i], vType, vSub_Typ, vSub_Typ);
                                         if (ret != 0)
                                         {
-                                            TrueFalse = false;
+                                            IsModuleExist = false;
                                         }
                                         else
                                         {
@@ -515,7 +514,7 @@ namespace VxCAN_Utility_V1._0
                                         Thread.Sleep(10);
                                         if (ret != 0)
                                         {
-                                            TrueFalse = false;
+                                            IsModuleExist = false;
                                         }
                                         else
                                         {
@@ -523,13 +522,13 @@ namespace VxCAN_Utility_V1._0
                                         }
                                     }
                                     break;
-                                case (UInt32)1008: //CANFDBoard
+                                case 1008: //CANFDBoard
                                     // Probe only: a successful open is closed right away, and a
                                     // failure marks the port as missing and logs it.
                                     ret = VxCAN_DotNET.VxCAN_DotNET.VxCAN_OpenCAN_And_FD((byte)i, 100000, 100000);
                                     if (ret != 0)
                                     {
-                                        TrueFalse = false;
+                                        IsModuleExist = false;
                                         OutputDebugString("VxCANPort " + i.ToString() + " 不存在");
                                     }
                                     else
@@ -537,13 +536,13 @@ namespace VxCAN_Utility_V1._0
                                         ret = VxCAN_DotNET.VxCAN_DotNET.VxCAN_CloseCAN((byte)i);
                                     }
                                     break;
-                                case (UInt32)1009: // PISO-CAN100, I-7565M-FD
+                                case 1009: // PISO-CAN100, I-7565M-FD
                                     // This type is probed on a worker thread, so a hung open holds
                                     // the UI thread only until the Join timeout. A failure is
                                     // written back through BeginInvoke, which does not wait for the
                                     // joining UI thread, and grays the child node and adds
                                     // " (Non Exist)" to it rather than to the parent.
-                                    Thread tt = new Thread(() => {
+                                    Thread ProbeThread = new Thread(() => {
                                         byte i_copy = (byte)i;
                                         TreeNode cNodeCopy=cNode;
                                         uint fdRet = 0;
@@ -580,14 +579,14 @@ namespace VxCAN_Utility_V1._0
                                             fdRet = VxCAN_DotNET.VxCAN_DotNET.VxCAN_CloseCAN(i_copy);
                                         }
                                     });
-                                    tt.IsBackground = true;
-                                    tt.Start();
+                                    ProbeThread.IsBackground = true;
+                                    ProbeThread.Start();
                                     try
                                     {
                                         // The UI thread waits here, so each port of this type can
                                         // add up to 7 s to verification. After a timeout the
                                         // worker keeps running in the background.
-                                        tt.Join(7000);//7秒還沒有回應 先關掉，避免backgroud臨時物件過多
+                                        ProbeThread.Join(7000);//7秒還沒有回應 先關掉，避免backgroud臨時物件過多
                                     }
                                     catch (Exception ex)
                                     {
@@ -595,7 +594,7 @@ namespace VxCAN_Utility_V1._0
                                     }
                                     break;
 
-                                case (UInt32)1000:
+                                case 1000:
                                     //Ethernet type
                                     byte[] m_cHv = new byte[4];
                                     // Zeroed so that any byte left unfilled shows as 0 in the
@@ -604,7 +603,7 @@ namespace VxCAN_Utility_V1._0
                                     {
                                         m_cHv[h] = 0;
                                     }
-                                    ret = VxCAN_DotNET.VxCAN_DotNET.VxCAN_dwIPToBYTEArray((uint)ModuleBaseAddr[i], m_cHv);
+                                    ret = VxCAN_DotNET.VxCAN_DotNET.VxCAN_dwIPToBYTEArray(ModuleBaseAddr[i], m_cHv);
                                     string IPAddressStr = m_cHv[0].ToString() + "." + m_cHv[1].ToString() + "." + m_cHv[2].ToString() + "." + m_cHv[3].ToString();
                                     Ping ping = new Ping();
                                     try
@@ -618,16 +617,16 @@ namespace VxCAN_Utility_V1._0
                                             // Connects to TCP port 10000 on the module and sends
                                             // "99#PM" to ask for its name.
                                             clients.Connect(ipa, 10000);
-                                            var j = Encoding.UTF8.GetBytes("99#PM");
-                                            clients.Send(j);
+                                            var Cmd = Encoding.UTF8.GetBytes("99#PM");
+                                            clients.Send(Cmd);
 
                                             // Exactly seven bytes are read and compared with the
                                             // listed name, so only a seven-character name such as
                                             // "I-7540D" can match. Bytes not filled stay 0 and
                                             // give NUL characters.
-                                            byte[] MequAdr = new byte[7];
-                                            clients.Receive(MequAdr);
-                                            char[] chars = Encoding.UTF8.GetChars(MequAdr);
+                                            byte[] NameBytes = new byte[7];
+                                            clients.Receive(NameBytes);
+                                            char[] chars = Encoding.UTF8.GetChars(NameBytes);
                                             string NameStr = string.Empty;
                                             for (int a = 0; a < 7; a++)
                                             {
@@ -636,33 +635,33 @@ namespace VxCAN_Utility_V1._0
                                             }
                                             if(NameStr!=VXCANModuleName[i])
                                             {
-                                                TrueFalse = false;
+                                                IsModuleExist = false;
                                             }
                                             clients.Close();
                                         }
                                         else
                                         {
-                                            TrueFalse = false;
+                                            IsModuleExist = false;
                                         }
                                     }
                                     catch(Exception ex)
                                     {
                                         OutputDebugString("Verify I-7540D Failed: " + ex.Message);
                                         MessageBox.Show("Verify I-7540D Failed: " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                                        TrueFalse = false;
+                                        IsModuleExist = false;
                                     }
                                     break;
-                                case (UInt32)2000:
-                                case (UInt32)2001:
-                                case (UInt32)2002:
-                                case (UInt32)2003:
-                                case (UInt32)2004:
-                                case (UInt32)2005:
-                                case (UInt32)2006:
-                                case (UInt32)2007:
-                                case (UInt32)2008:
-                                case (UInt32)2009:
-                                case (UInt32)2010:
+                                case 2000:
+                                case 2001:
+                                case 2002:
+                                case 2003:
+                                case 2004:
+                                case 2005:
+                                case 2006:
+                                case 2007:
+                                case 2008:
+                                case 2009:
+                                case 2010:
                                     {
                                         ret = PISOCAN.CAN_ActiveBoard((byte)ModuleBaseAddr[i]);
                                         if (ret == 0)
@@ -714,12 +713,12 @@ namespace VxCAN_Utility_V1._0
                                                 }
                                                 if (BoardName != VXCANModuleName[i])
                                                 {
-                                                    TrueFalse = false;
+                                                    IsModuleExist = false;
                                                 }
                                             }
                                             else
                                             {
-                                                TrueFalse = false;
+                                                IsModuleExist = false;
                                             }
                                             // Reached only after a successful activation. The
                                             // board is closed whether or not the name matched, so
@@ -728,18 +727,18 @@ namespace VxCAN_Utility_V1._0
                                         }
                                         else
                                         {
-                                            TrueFalse = false;
+                                            IsModuleExist = false;
                                             OutputDebugString(string.Format("PISOCAN200U ActiveBoard Error Ret = {0}", ret));
                                         }
                                     }
                                     break;
-                                    case (UInt32)2011:
-                                case (UInt32)2012:
+                                    case 2011:
+                                case 2012:
                                     {
                                         ret = PISOCANFD.CANFD_ActiveBoard((byte)ModuleBaseAddr[i]);
                                         if (ret != 0)
                                         {
-                                            TrueFalse = false;
+                                            IsModuleExist = false;
                                         }
                                         else
                                         {
@@ -767,7 +766,7 @@ namespace VxCAN_Utility_V1._0
                                                 ret = PISOCANFD.CANFD_CloseBoard((byte)ModuleBaseAddr[i]);
                                             }
                                             else
-                                                TrueFalse = false;
+                                                IsModuleExist = false;
                                         }
                                     }
                                     break;
@@ -776,7 +775,7 @@ namespace VxCAN_Utility_V1._0
                             }
                             // Types other than 1009 gray the parent and the child here. 1009
                             // results arrive through its worker thread instead.
-                            if (!TrueFalse && ModuleType[i] != 1009)
+                            if (!IsModuleExist && ModuleType[i] != 1009)
                             {
                                 Node.ForeColor = Color.Gray;
                                 lock (LockCNode) { cNode.ForeColor = Color.Gray; };
@@ -799,7 +798,7 @@ namespace VxCAN_Utility_V1._0
                     }
                     // The parent suffix is applied once per node, after all its ports. I-7565M-FD
                     // nodes are excluded because their missing ports are marked on the child node.
-                    if (!TrueFalse && !Node.Text.Contains("I-7565M-FD"))
+                    if (!IsModuleExist && !Node.Text.Contains("I-7565M-FD"))
                     {
                         Node.Text += " (Non Exist)";
                     }
@@ -989,9 +988,9 @@ namespace VxCAN_Utility_V1._0
                 form.FormBorderStyle = FormBorderStyle.FixedSingle;
             }
             this.LayoutMdi(System.Windows.Forms.MdiLayout.Cascade);
-            // Flag remembers the last layout: cascade uses fixed borders and tile sizable ones,
-            // and minimize and normal reapply the matching style.
-            Flag = true;
+            // IsCascadeLayout remembers the last layout: cascade uses fixed borders and tile
+            // sizable ones, and minimize and normal reapply the matching style.
+            IsCascadeLayout = true;
         }
 
         private void titleToolStripMenuItem_Click(object sender, EventArgs e)
@@ -1001,14 +1000,14 @@ namespace VxCAN_Utility_V1._0
                 form.FormBorderStyle = FormBorderStyle.Sizable;
             }
             this.LayoutMdi(System.Windows.Forms.MdiLayout.TileHorizontal);
-            Flag = false;
+            IsCascadeLayout = false;
         }
 
         private void minToolStripMenuItem_Click(object sender, EventArgs e)
         {
             foreach (Form form in this.MdiChildren)
             {
-                if (Flag == true)
+                if (IsCascadeLayout == true)
                 {
                     form.FormBorderStyle = FormBorderStyle.FixedSingle;
                 }
@@ -1024,7 +1023,7 @@ namespace VxCAN_Utility_V1._0
         {
             foreach (Form form in this.MdiChildren)
             {
-                if (Flag == true)
+                if (IsCascadeLayout == true)
                 {
                     form.FormBorderStyle = FormBorderStyle.FixedSingle;
                 }
@@ -1130,10 +1129,10 @@ namespace VxCAN_Utility_V1._0
                 if (tView_ModuleList.SelectedNode.Parent.Text.Contains("CkSum"))
                 {
                     Tx_VxCANPort.Text = tView_ModuleList.SelectedNode.Name;
-                    string[] str4 = e.Node.Text.Split('(');
+                    string[] NodeTextParts = e.Node.Text.Split('(');
                     // Child text looks like "CAN2 (VxCANPort 05)". The part before '(' without its
                     // first three characters, trimmed, gives "2".
-                    Tx_CANPort.Text = str4[0].Substring(3).Trim();
+                    Tx_CANPort.Text = NodeTextParts[0].Substring(3).Trim();
                     Tx_ModuleName.Text = e.Node.Parent.Text;
                     Tx_FirmwareVersion.Text = _VxCAN_VerStr[Convert.ToInt16(Tx_VxCANPort.Text, 10)];
                     CB_CANBR.Enabled = false;
@@ -1155,8 +1154,8 @@ namespace VxCAN_Utility_V1._0
                 else
                 {
                     Tx_VxCANPort.Text = tView_ModuleList.SelectedNode.Name;
-                    string[] str4 = e.Node.Text.Split('(');
-                    Tx_CANPort.Text = str4[0].Substring(3).Trim();
+                    string[] NodeTextParts = e.Node.Text.Split('(');
+                    Tx_CANPort.Text = NodeTextParts[0].Substring(3).Trim();
                     Tx_ModuleName.Text = e.Node.Parent.Text;
                     Tx_FirmwareVersion.Text = _VxCAN_VerStr[Convert.ToInt16(Tx_VxCANPort.Text, 10)];
                     label7.Visible = false;
@@ -1573,12 +1572,10 @@ namespace VxCAN_Utility_V1._0
 
         private void Form1_FormClosing(object sender, FormClosingEventArgs e)
         {
-            string[] a = new string[2];
-            a = ((System.Windows.Forms.Form)sender).Text.Split(' ');
-            string[] b = new string[2];
+            string[] a = ((System.Windows.Forms.Form)sender).Text.Split(' ');
             // Expects the form title to have a second space-separated word containing '_'.
             // Otherwise the indexing throws.
-            b = a[1].Split('_');
+            string[] b = a[1].Split('_');
             foreach (TreeNode Node in tView_ModuleList.Nodes)
             {
                 if (Node.Text == a[0])
@@ -1796,10 +1793,9 @@ namespace VxCAN_Utility_V1._0
 
         private void Tx_ModuleName_TextChanged(object sender, EventArgs e)
         {
-            string _a = Tx_ModuleName.Text;
             // The overwrite warning shows only for exact model names. Decorated names such as
             // "I-7530 -Init", or names with " (CkSum Mode)", don't match.
-            switch (_a)
+            switch (Tx_ModuleName.Text)
             {
                 case "I-7530":
                 case "I-7530A":

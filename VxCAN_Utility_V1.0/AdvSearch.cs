@@ -59,17 +59,15 @@ namespace VxCAN_Utility_V1._0
         {
             int NamePos;
             int NameLastPos;
-            string PortNameStr;
             List<ComPort> ComList = new List<ComPort>();
             ComList.Clear();
-            ManagementObjectSearcher moSeach;
+            ManagementObjectSearcher moSearch;
             // Matches any Plug and Play device whose name contains "(COM", so USB serial adapters
             // are listed as well as built-in ports.
-            moSeach = new ManagementObjectSearcher("SELECT * FROM WIN32_PnPEntity WHERE Name LIKE '%(COM%'");
-            foreach (ManagementObject mObj in moSeach.Get())
+            moSearch = new ManagementObjectSearcher("SELECT * FROM WIN32_PnPEntity WHERE Name LIKE '%(COM%'");
+            foreach (ManagementObject mObj in moSearch.Get())
             {
-                ComPort com;
-                com = new ComPort();
+                ComPort com = new ComPort();
 
                 com.description = mObj.GetPropertyValue("Caption").ToString();
                 // LastIndexOf picks the trailing "(COM", so a caption with earlier parentheses
@@ -82,7 +80,7 @@ namespace VxCAN_Utility_V1._0
                 ComList.Add(com);
             }
             // Sorts by number, not by text, so COM9 comes before COM10.
-            return new List<ComPort>(ComList.OrderBy(ComPort => Convert.ToInt32(ComPort.name.Replace("COM", string.Empty))));
+            return new List<ComPort>(ComList.OrderBy(com => Convert.ToInt32(com.name.Replace("COM", string.Empty))));
         }
 
         public AdvSearch()
@@ -135,14 +133,14 @@ namespace VxCAN_Utility_V1._0
         private uint[] ParseSetting(string IntString, int MiniStrLength)
         {
             char[] Separator = new char[] { ',', ';' };
-            string[] GG = IntString.Split(Separator).Where(str => str.Trim().Length >= MiniStrLength).ToArray();//delete the empty string
-            uint[] ParseResult = new uint[GG.Length];
+            string[] Pieces = IntString.Split(Separator).Where(str => str.Trim().Length >= MiniStrLength).ToArray();//delete the empty string
+            uint[] ParseResult = new uint[Pieces.Length];
             int i = 0;
-            foreach (string ss in GG)
+            foreach (string Piece in Pieces)
             {
                 // A piece that fails to parse leaves its slot at 0 rather than throwing, so the
                 // result always has one entry per kept piece.
-                uint.TryParse(ss.Trim(), System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out ParseResult[i++]);
+                uint.TryParse(Piece.Trim(), System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out ParseResult[i++]);
             }
 
             return ParseResult;
@@ -167,25 +165,24 @@ namespace VxCAN_Utility_V1._0
 
             for (int i = 0; i < UARTList.Count; i++)
             {
-                ListViewItem ComPort = new ListViewItem(UARTList[i].name);
-                ComPort.ImageIndex = (int)0;
-                ComPort.SubItems.Add(UARTList[i].description);
+                ListViewItem ComItem = new ListViewItem(UARTList[i].name);
+                ComItem.ImageIndex = 0;
+                ComItem.SubItems.Add(UARTList[i].description);
                 // Strips the "COM" prefix. The name was already checked to be digits by the sort
                 // in GetSerialPorts.
                 UInt32 COMNum = uint.Parse(UARTList[i].name.Substring(3));
 
                 // Array.Find returns 0 when nothing matches, so the equality test below is what
                 // tells a saved port from an unsaved one.
-                UInt32 temp = Array.Find(tempSearchCOMRecord, element => element == COMNum);
-                if (COMNum == temp)
+                if (Array.Find(tempSearchCOMRecord, element => element == COMNum) == COMNum)
                 {
-                    ComPort.Checked = true;
+                    ComItem.Checked = true;
                 }
                 else
                 {
-                    ComPort.Checked = false;
+                    ComItem.Checked = false;
                 }
-                listV_COM.Items.Add(ComPort);
+                listV_COM.Items.Add(ComItem);
             }
             // Mono raises no ItemChecked while the list is filled, so the same recount runs here once.
             listV_COM_ItemChecked(listV_COM, null);
@@ -246,17 +243,17 @@ namespace VxCAN_Utility_V1._0
             ChkBox_DataBit7.Tag = 7;
             ChkBox_DataBit8.Tag = 8;
             tempSearchCOMRecord = ParseSetting(VxCAN_Utility_V1._0.Properties.Settings.Default.COM_SearchDataBit, 1);
-            List<CheckBox> TestList = new List<CheckBox>() { ChkBox_DataBit5, ChkBox_DataBit6, ChkBox_DataBit7, ChkBox_DataBit8 };
-            for (int i = 0; i < TestList.Count; i++)
+            List<CheckBox> DataBitsList = new List<CheckBox>() { ChkBox_DataBit5, ChkBox_DataBit6, ChkBox_DataBit7, ChkBox_DataBit8 };
+            for (int i = 0; i < DataBitsList.Count; i++)
             {
-                UInt32 DBit = uint.Parse(TestList[i].Tag.ToString());
+                UInt32 DBit = uint.Parse(DataBitsList[i].Tag.ToString());
                 if (Array.Find(tempSearchCOMRecord, element => element == DBit) == DBit)
                 {
-                    TestList[i].Checked = true;
+                    DataBitsList[i].Checked = true;
                 }
                 else
                 {
-                    TestList[i].Checked = false;
+                    DataBitsList[i].Checked = false;
                 }
             }
             Btn_Format_SelectAll.Text = "Deselect all Format";
@@ -295,12 +292,12 @@ namespace VxCAN_Utility_V1._0
                 UInt32 Prty = uint.Parse(ParityList[i].Tag.ToString());
                 // 100 is a value that matches no parity tag. Parity None has tag 0, and
                 // Array.Find's default of 0 would wrongly report it as saved.
-                UInt32 IsChecked = 100;
+                UInt32 SavedPrty = 100;
                 for (int j = 0; j < tempSearchCOMRecord.Length; j++)
                 {
-                    if (tempSearchCOMRecord[j] == Prty) IsChecked = Prty;
+                    if (tempSearchCOMRecord[j] == Prty) SavedPrty = Prty;
                 }
-                if (IsChecked == Prty)
+                if (SavedPrty == Prty)
                 {
                     ParityList[i].Checked = true;
                 }
@@ -397,12 +394,12 @@ namespace VxCAN_Utility_V1._0
         private void Btn_Format_SelectAll_Click(object sender, EventArgs e)
         {
             
-            List<CheckBox> AllBitsList = new List<CheckBox>() { ChkBox_DataBit5, ChkBox_DataBit6, ChkBox_DataBit7, ChkBox_DataBit8, ChkBox_StopBit1, ChkBox_StopBit2, ChkBox_ParityNone, ChkBox_ParityOdd, ChkBox_ParityEven };
+            List<CheckBox> FormatList = new List<CheckBox>() { ChkBox_DataBit5, ChkBox_DataBit6, ChkBox_DataBit7, ChkBox_DataBit8, ChkBox_StopBit1, ChkBox_StopBit2, ChkBox_ParityNone, ChkBox_ParityOdd, ChkBox_ParityEven };
             if (Btn_Format_SelectAll.Text == "Deselect all Format")
             {
-                for (int i = 0; i < AllBitsList.Count; i++)
+                for (int i = 0; i < FormatList.Count; i++)
                 {
-                    AllBitsList[i].Checked = false;
+                    FormatList[i].Checked = false;
                 }
                 Label_NoDataBitSelected.Visible = true;
                 Label_NoStopBitSelected.Visible = true;
@@ -414,9 +411,9 @@ namespace VxCAN_Utility_V1._0
             }
             else
             {
-                for (int i = 0; i < AllBitsList.Count; i++)
+                for (int i = 0; i < FormatList.Count; i++)
                 {
-                    AllBitsList[i].Checked = true;
+                    FormatList[i].Checked = true;
                 }
                 Label_NoDataBitSelected.Visible = false;
                 Label_NoStopBitSelected.Visible = false;

@@ -167,7 +167,7 @@ namespace VxCAN_Utility_V1._0
                     //先取得16進制轉換值後，轉換為數值(max = "FF")
                     tmpGetValue = Convert.ToByte(BitConverter.ToString(Tmp).Replace("-", string.Empty), 16);
 
-                    double tmpX = (double)tmpGetValue;
+                    double tmpX = tmpGetValue;
 
                     //進行轉換運算式
                     if (MathExpression.Contains("x"))
@@ -260,7 +260,7 @@ namespace VxCAN_Utility_V1._0
                 //16進制2sComplement轉換為8-bit int型態
                 tmpGetValue = Convert.ToSByte(BitConverter.ToString(Tmp).Replace("-", string.Empty), 16);
 
-                double tmpX = (double)tmpGetValue;
+                double tmpX = tmpGetValue;
 
                 //負數加上括號，防止減法出現問題，例如: x-1，若x為-127，則「-127-1=-128」，若數學運算式沒括號，就會出現：-1271
                 string tmpXString = "(" + tmpX.ToString(CultureInfo.InvariantCulture) + ")";
@@ -361,7 +361,7 @@ namespace VxCAN_Utility_V1._0
                 //先取得16進制轉換值後，轉換為ushort(max = "FFFF")
                 tmpGetValue = Convert.ToUInt16(BitConverter.ToString(Tmp).Replace("-", string.Empty), 16);
 
-                double tmpX = (double)tmpGetValue;
+                double tmpX = tmpGetValue;
 
                 //進行轉換運算式
                 if (MathExpression.Contains("x"))
@@ -458,7 +458,7 @@ namespace VxCAN_Utility_V1._0
                 tmpGetValue = Convert.ToUInt32(BitConverter.ToString(Tmp).Replace("-", string.Empty), 16);
                 // Every uint fits exactly in a double, so the raw value reaches the formula
                 // without rounding.
-                double tmpX = (double)tmpGetValue;
+                double tmpX = tmpGetValue;
 
                 //進行轉換運算式
                 if (MathExpression.Contains("x"))
@@ -552,7 +552,7 @@ namespace VxCAN_Utility_V1._0
                 //16進制2sComplement轉換為16-bit int型態
                 tmpGetValue = Convert.ToInt16(BitConverter.ToString(Tmp).Replace("-", string.Empty), 16);
 
-                double tmpX = (double)tmpGetValue;
+                double tmpX = tmpGetValue;
 
                 //負數加上括號，防止減法出現問題，例如: x-1，若x為-127，則「-127-1=-128」，若數學運算式沒括號，就會出現：-1271
                 string tmpXString = "(" + tmpX.ToString(CultureInfo.InvariantCulture) + ")";
@@ -648,7 +648,7 @@ namespace VxCAN_Utility_V1._0
 
                 //16進制2sComplement轉換為32-bit int型態
                 tmpGetValue = Convert.ToInt32(BitConverter.ToString(Tmp).Replace("-", string.Empty), 16);
-                double tmpX = (double)tmpGetValue;
+                double tmpX = tmpGetValue;
 
                 //負數加上括號，防止減法出現問題，例如: x-1，若x為-127，則「-127-1=-128」，若數學運算式沒括號，就會出現：-1271
                 string tmpXString = "(" + tmpX.ToString(CultureInfo.InvariantCulture) + ")";
@@ -792,7 +792,7 @@ namespace VxCAN_Utility_V1._0
                     return 0;
                 }
 
-                double tmpX = (double)tmpGetValue;
+                double tmpX = tmpGetValue;
                 //負數加上括號，防止減法出現問題，例如: x-1，若x為-127，則「-127-1=-128」，若數學運算式沒括號，就會出現：-1271
                 string tmpXString = "(" + tmpX.ToString(CultureInfo.InvariantCulture) + ")";
 

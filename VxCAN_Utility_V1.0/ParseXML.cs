@@ -19,7 +19,7 @@ namespace VxCAN_Utility_V1._0
         private String XMLFilePath, XMLNameSpace;
         private String XMLVersion = "";
         private String DeviceXPath = "/ns:DeviceConfiguration/ns:Device/ns:";
-        public String Str = String.Empty;
+        public String ErrMSG = String.Empty;
 
         public List<byte?> VxCANPort = new List<byte?>();
         public List<String> CANID = new List<String>();
@@ -52,9 +52,9 @@ namespace VxCAN_Utility_V1._0
             XmlDocument doc = new XmlDocument();
             // With no resolver, external DTDs and entities are not fetched while loading.
             doc.XmlResolver = null;
-            using (StreamReader CINReader = new StreamReader(XMLFilePath, Encoding.Unicode))
+            using (StreamReader reader = new StreamReader(XMLFilePath, Encoding.Unicode))
             {
-                doc.Load(CINReader);
+                doc.Load(reader);
             }
             // Loads the file a second time to read the root namespace, which both the version
             // check and the XPath queries below depend on.
@@ -76,9 +76,9 @@ namespace VxCAN_Utility_V1._0
         {
             XmlDocument doc = new XmlDocument();
             doc.XmlResolver = null;
-            using (StreamReader CINReader = new StreamReader(XMLFilePath, Encoding.Unicode))
+            using (StreamReader reader = new StreamReader(XMLFilePath, Encoding.Unicode))
             {
-                doc.Load(CINReader);
+                doc.Load(reader);
             }
             XmlElement root = doc.DocumentElement;
             XMLNameSpace = root.NamespaceURI;
@@ -146,7 +146,7 @@ namespace VxCAN_Utility_V1._0
             // 如果节点不为空，则继续获取其内部文本
             if (node != null)
             {
-                //Hex數字統一替換成不分大小寫格式，a~f都一樣，否則Math.NCalc擴充方法IGNORECASE無法取代Hex值
+                //Hex數字統一替換成不分大小寫格式，a~f都一樣，否則NCalc的IgnoreCaseAtBuiltInFunctions無法取代Hex值
                 if (ChildNodeName == "Math")
                 {
                     return node.InnerText.Trim().ToLower();
@@ -197,7 +197,7 @@ namespace VxCAN_Utility_V1._0
         public bool VerifyAttributeName()
         {
             string old = "";
-            // Compares every pair of names, and the first repeat found is reported in Str.
+            // Compares every pair of names, and the first repeat found is reported in ErrMSG.
             for (int i = 0; i < AttributeName.Count; i++)
             {
                 if (AttributeName[i] != null)
@@ -207,7 +207,7 @@ namespace VxCAN_Utility_V1._0
                     if (AttributeName[j] != null)
                         if (old == AttributeName[j])
                         {
-                            Str = "Same AttributeName:" + old;
+                            ErrMSG = "Same AttributeName:" + old;
                             return false;
                         }
                 }
@@ -228,13 +228,13 @@ namespace VxCAN_Utility_V1._0
                     {
                         if (myMath.VerifyMath(x) != true)
                         {
-                            Str = $"Invalid math format: {x}";
+                            ErrMSG = $"Invalid math format: {x}";
                             return false;
                         }
                     }
                     catch (Exception ex)
                     {
-                        Str = $"Invalid math format: {x}";
+                        ErrMSG = $"Invalid math format: {x}";
                         OutputDebugString("Verify Math all failed, Invalid Math Format: " + ex.ToString());
                         return false;
                     }
@@ -244,9 +244,9 @@ namespace VxCAN_Utility_V1._0
         }
 
 
-        public string GetStr()
+        public string GetErrMSG()
         {
-            return Str;
+            return ErrMSG;
         }
 
         /// <summary>
@@ -255,7 +255,7 @@ namespace VxCAN_Utility_V1._0
         /// </summary>
         public void ResetAll()
         {
-            Str = "";
+            ErrMSG = "";
             VxCANPort.Clear();
             CANID.Clear();
             AttributeName.Clear();

@@ -448,14 +448,14 @@ namespace VxCAN_Utility_V1._0
             Pxml.ReadXML();
             if (!Pxml.VerifyAttributeName())
             {
-                MessageBox.Show(Pxml.GetStr(), "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(Pxml.GetErrMSG(), "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 Pxml.ResetAll();
                 return;
             }
 
             if (!Pxml.VerifyMathALL())
             {
-                MessageBox.Show(Pxml.GetStr(), "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(Pxml.GetErrMSG(), "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 Pxml.ResetAll();
                 return;
             }
@@ -623,7 +623,7 @@ namespace VxCAN_Utility_V1._0
             // The name check runs after the append, with the new entry already in place.
             if (!Pxml.VerifyAttributeName())
             {
-                MessageBox.Show(Pxml.GetStr(), "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(Pxml.GetErrMSG(), "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 Pxml.VxCANPort.RemoveAt(index);
                 Pxml.CANID.RemoveAt(index);
                 Pxml.AttributeName.RemoveAt(index);

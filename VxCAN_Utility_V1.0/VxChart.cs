@@ -604,8 +604,7 @@ namespace VxCAN_Utility_V1._0
         {
             // Start is parsed before any Pxml list is touched, so a parse failure leaves the lists
             // unchanged.
-            float result = 0;
-            result = float.Parse(e.Start);
+            float result = float.Parse(e.Start);
             OutputDebugString($"VxCANPort: {e.VxCANPort}, CANID: {e.CANID}, AttributeName: {e.AttributeName}, DataConvertToType: {e.DataConvertToType}, Start: {result}, Endian: {e.Endian}, Math: {e.Math}, Unit: {e.Unit}");
             #region Add Attribute
             // The new entry goes at this index in all eight Pxml lists. A failed check removes the
@@ -687,9 +686,9 @@ namespace VxCAN_Utility_V1._0
             TabPage selectedTabPage = tabControl.SelectedTab;
             try
             {
-                foreach (var controll in selectedTabPage.Controls)
+                foreach (var control in selectedTabPage.Controls)
                 {
-                    if (controll is Chart chart)
+                    if (control is Chart chart)
                     {
                         foreach (var series in chart.Series)
                         {
@@ -698,7 +697,7 @@ namespace VxCAN_Utility_V1._0
                         }
                     }
 
-                    if (controll is DataGridView dgv)
+                    if (control is DataGridView dgv)
                     {
                         foreach (DataGridViewRow row in dgv.Rows)
                         {
@@ -713,18 +712,18 @@ namespace VxCAN_Utility_V1._0
                         }
                     }
                 }
-                foreach (var vxChartInfos in VxChartInfos)
+                foreach (var vxChartInfo in VxChartInfos)
                 {
                     foreach (var name in TotalAttName)
                     {
-                        for (int i = 0; i < vxChartInfos.TotalAttributes; i++)
+                        for (int i = 0; i < vxChartInfo.TotalAttributes; i++)
                         {
-                            if (vxChartInfos.AttributeNames[i] == name)
+                            if (vxChartInfo.AttributeNames[i] == name)
                             {
                                 lock (LockVxChartInfos)
                                 {
-                                    vxChartInfos.ReceiveCounts[i] = 0;
-                                    vxChartInfos.HasHandleCounts[i] = 0;
+                                    vxChartInfo.ReceiveCounts[i] = 0;
+                                    vxChartInfo.HasHandleCounts[i] = 0;
                                 }
                             }
                         }
@@ -756,7 +755,7 @@ namespace VxCAN_Utility_V1._0
             try
             {
                 // Found by name, so a chart whose rows all show the port-closed marker is removed too.
-                VxChartInfo vxChartInfosTemp = VxChartInfos.Find(v => v.VxChartName == selectedTabPage.Text);
+                VxChartInfo vxChartInfoTemp = VxChartInfos.Find(v => v.VxChartName == selectedTabPage.Text);
                 foreach (Control control in selectedTabPage.Controls)
                 {
                     if (control is DataGridView dgv)
@@ -765,24 +764,24 @@ namespace VxCAN_Utility_V1._0
                         {
                             if (row.Cells["Receive"].Value.ToString() != "VxCANPort Close")
                             {
-                                foreach (VxChartInfo vxChartInfos in VxChartInfos)
+                                foreach (VxChartInfo vxChartInfo in VxChartInfos)
                                 {
-                                    if (vxChartInfos.VxChartName == selectedTabPage.Text)
+                                    if (vxChartInfo.VxChartName == selectedTabPage.Text)
                                     {
-                                        int total = vxChartInfos.TotalAttributes;
+                                        int total = vxChartInfo.TotalAttributes;
                                         for (int i = 0; i < total; i++)
                                         {
                                             // Attributes with Status 2 stay locked and grey
                                             // because their port is closed.
-                                            if (vxChartInfos.Status[i] != 2)
+                                            if (vxChartInfo.Status[i] != 2)
                                             {
-                                                int vxRow = vxChartInfos.dgvRowIndexs[i];
+                                                int vxRow = vxChartInfo.dgvRowIndexs[i];
                                                 dgvChartInfo.Rows[vxRow].Cells["dgvCheckBox"].Value = false;
                                                 dgvChartInfo.Rows[vxRow].Cells["dgvCheckBox"].ReadOnly = false;
                                                 dgvChartInfo.Rows[vxRow].DefaultCellStyle.BackColor = Color.White;
                                             }
                                         }
-                                        vxChartInfosTemp = vxChartInfos;
+                                        vxChartInfoTemp = vxChartInfo;
                                         break;
                                     }
                                 }
@@ -795,7 +794,7 @@ namespace VxCAN_Utility_V1._0
                 tabControl.TabPages.Remove(selectedTabPage);
                 lock (LockVxChartInfos)
                 {
-                    VxChartInfos.Remove(vxChartInfosTemp);
+                    VxChartInfos.Remove(vxChartInfoTemp);
                 }
                 this.Enabled = true;
             }
@@ -821,18 +820,18 @@ namespace VxCAN_Utility_V1._0
                         foreach (DataGridViewRow row in dgv.Rows)
                         {
 
-                            foreach (var vxChartInfos in VxChartInfos)
+                            foreach (var vxChartInfo in VxChartInfos)
                             {
-                                if (vxChartInfos.VxChartName == selectedTabPage.Text)
+                                if (vxChartInfo.VxChartName == selectedTabPage.Text)
                                 {
-                                    int total = vxChartInfos.TotalAttributes;
+                                    int total = vxChartInfo.TotalAttributes;
                                     for (int i = 0; i < total; i++)
                                     {
                                         lock (LockVxChartInfos)
                                         {
-                                            if (vxChartInfos.Status[i] != 2)
+                                            if (vxChartInfo.Status[i] != 2)
                                             {
-                                                vxChartInfos.Status[i] = 1;
+                                                vxChartInfo.Status[i] = 1;
                                             }
                                         }
                                     }
@@ -860,18 +859,18 @@ namespace VxCAN_Utility_V1._0
                     {
                         foreach (DataGridViewRow row in dgv.Rows)
                         {
-                            foreach (var vxChartInfos in VxChartInfos)
+                            foreach (var vxChartInfo in VxChartInfos)
                             {
-                                if (vxChartInfos.VxChartName == selectedTabPage.Text)
+                                if (vxChartInfo.VxChartName == selectedTabPage.Text)
                                 {
-                                    int total = vxChartInfos.TotalAttributes;
+                                    int total = vxChartInfo.TotalAttributes;
                                     for (int i = 0; i < total; i++)
                                     {
-                                        if (vxChartInfos.Status[i] != 2)
+                                        if (vxChartInfo.Status[i] != 2)
                                         {
                                             lock (LockVxChartInfos)
                                             {
-                                                vxChartInfos.Status[i] = 0;
+                                                vxChartInfo.Status[i] = 0;
                                             }
                                         }
                                     }
@@ -1336,39 +1335,39 @@ namespace VxCAN_Utility_V1._0
             chart.BackColor = Color.Black;
             CreateChartArea(chart, vxChartInfo);
             ToolStrip toolStrip = new ToolStrip();
-            ToolStripSeparator toolStripSeparator = new ToolStripSeparator();
-            ToolStripSeparator toolStripSeparator1 = new ToolStripSeparator();
-            ToolStripSeparator toolStripSeparator2 = new ToolStripSeparator();
-            ToolStripSeparator toolStripSeparator3 = new ToolStripSeparator();
-            ToolStripButton toolStripButton = new ToolStripButton("Clear");
-            ToolStripButton toolStripButton1 = new ToolStripButton("Close");
-            ToolStripButton toolStripButton2 = new ToolStripButton("Start");
-            ToolStripButton toolStripButton3 = new ToolStripButton("Pause");
-            toolStripButton.ToolTipText = "Clear Chart Data";
-            toolStripButton1.ToolTipText = "Close Chart";
-            toolStripButton2.ToolTipText = "Start Analyzing Data";
-            toolStripButton3.ToolTipText = "Pause Analyzing Data";
-            ToolStripLabel toolStripLabel2 = new ToolStripLabel("Chart Type: ");
+            ToolStripSeparator separator1 = new ToolStripSeparator();
+            ToolStripSeparator separator2 = new ToolStripSeparator();
+            ToolStripSeparator separator3 = new ToolStripSeparator();
+            ToolStripSeparator separator4 = new ToolStripSeparator();
+            ToolStripButton tsbClear = new ToolStripButton("Clear");
+            ToolStripButton tsbClose = new ToolStripButton("Close");
+            ToolStripButton tsbStart = new ToolStripButton("Start");
+            ToolStripButton tsbPause = new ToolStripButton("Pause");
+            tsbClear.ToolTipText = "Clear Chart Data";
+            tsbClose.ToolTipText = "Close Chart";
+            tsbStart.ToolTipText = "Start Analyzing Data";
+            tsbPause.ToolTipText = "Pause Analyzing Data";
+            ToolStripLabel tsChartTypeLabel = new ToolStripLabel("Chart Type: ");
             ToolStripComboBox tsChartTypes = new ToolStripComboBox();
             tsChartTypes.Items.Add("Line");
             tsChartTypes.Items.Add("Area");
             tsChartTypes.Items.Add("Point");
             tsChartTypes.Items.Add("Bar");
             tsChartTypes.Items.Add("Column");
-            toolStrip.Items.Add(toolStripButton);
-            toolStrip.Items.Add(toolStripSeparator);
-            toolStrip.Items.Add(toolStripButton1);
-            toolStrip.Items.Add(toolStripSeparator2);
-            toolStrip.Items.Add(toolStripButton2);
-            toolStrip.Items.Add(toolStripSeparator1);
-            toolStrip.Items.Add(toolStripButton3);
-            toolStrip.Items.Add(toolStripSeparator3);
-            toolStrip.Items.Add(toolStripLabel2);
+            toolStrip.Items.Add(tsbClear);
+            toolStrip.Items.Add(separator1);
+            toolStrip.Items.Add(tsbClose);
+            toolStrip.Items.Add(separator2);
+            toolStrip.Items.Add(tsbStart);
+            toolStrip.Items.Add(separator3);
+            toolStrip.Items.Add(tsbPause);
+            toolStrip.Items.Add(separator4);
+            toolStrip.Items.Add(tsChartTypeLabel);
             toolStrip.Items.Add(tsChartTypes);
-            toolStripButton.Click += new EventHandler(tsbClear_Click);
-            toolStripButton1.Click += new EventHandler(tsbClose_Click);
-            toolStripButton2.Click += new EventHandler(tsbStart_Click);
-            toolStripButton3.Click += new EventHandler(tsbPause_Click);
+            tsbClear.Click += new EventHandler(tsbClear_Click);
+            tsbClose.Click += new EventHandler(tsbClose_Click);
+            tsbStart.Click += new EventHandler(tsbStart_Click);
+            tsbPause.Click += new EventHandler(tsbPause_Click);
             //詳細說明Chart type參數
             tsChartTypes.DropDownStyle = ComboBoxStyle.DropDownList;
             // The index is set before the handler is attached, so the default Line selection does
@@ -1666,7 +1665,6 @@ namespace VxCAN_Utility_V1._0
                             {
                                 if (RxVxCANPort == VxChartInfos[i].VxCANPorts[j])
                                 {
-                                    int index_j = j;
                                     for (int k = 0; k < VxChartInfos[i].CANIDs.Count; k++)
                                     {
                                         // Only Status 1 lets a frame through. Status 0 (paused)
@@ -1674,16 +1672,15 @@ namespace VxCAN_Utility_V1._0
                                         // queued.
                                         if (VxChartInfos[i].CANIDs[k] == RxID && VxChartInfos[i].Status[k] == 1)
                                         {
-                                            int index_k = k;
                                             // An attribute matches only when its port and its CAN
                                             // ID are found at the same position in the chart's
                                             // parallel lists. VxCANPorts[j] and CANIDs[k] describe
                                             // the same attribute only when j equals k. Example: a
                                             // chart with ports [1, 2] and IDs [0x100, 0x100] takes
                                             // a frame on port 2 with ID 0x100 as attribute 1 only.
-                                            if (index_j == index_k)
+                                            if (j == k)
                                             {
-                                                int TargetIndex = index_k;
+                                                int TargetIndex = k;
                                                 //*a) 一筆一筆加入Queue，等到執行執行緒數量足夠後，加入一個批次裡面進行UpdateChart
                                                 lock (LockUpdateChartList)
                                                 {
@@ -1769,7 +1766,7 @@ namespace VxCAN_Utility_V1._0
             {
                 for (int i = 0; i < vxChartInfo.VxCANPorts.Count; i++)
                 {
-                    if (vxChartInfo.VxCANPorts[i] == Convert.ToByte(e.VxCANPort) && e.IsActive == false)
+                    if (vxChartInfo.VxCANPorts[i] == e.VxCANPort && e.IsActive == false)
                     {
                         // Status 2 is set here but never cleared, and Start and Pause leave it
                         // alone. A chart therefore keeps ignoring a port that comes back until the
@@ -1827,29 +1824,29 @@ namespace VxCAN_Utility_V1._0
             double DoubleResult = 0;
             string ConvertedRawData = "";
             TabPage TargetTabPage = null;
-            foreach (var series in tabControl.TabPages)
+            foreach (TabPage tPage in tabControl.TabPages)
             {
-                foreach (Control chart in ((TabPage)series).Controls)
+                foreach (Control control in tPage.Controls)
                 {
-                    if (chart is Chart chartt)
+                    if (control is Chart chart)
                     {
-                        if (chartt.InvokeRequired)
+                        if (chart.InvokeRequired)
                         {
-                            chartt.Invoke((Action)(() =>
+                            chart.Invoke((Action)(() =>
                             {
-                                chartt.SuspendLayout();
-                                chartt.BeginInit();
-                                SuspendDrawing(chartt);
+                                chart.SuspendLayout();
+                                chart.BeginInit();
+                                SuspendDrawing(chart);
                             }));
                         }
                         else
                         {
-                            chartt.SuspendLayout();
-                            chartt.BeginInit();
-                            SuspendDrawing(chartt);
+                            chart.SuspendLayout();
+                            chart.BeginInit();
+                            SuspendDrawing(chart);
                         }
                     }
-                    if (chart is DataGridView dgv)
+                    if (control is DataGridView dgv)
                     {
                         SuspendDrawing(dgv);
                     }
@@ -1883,29 +1880,29 @@ namespace VxCAN_Utility_V1._0
                         // are released and the rest of the batch is dropped.
                         if (TargetTabPage == null)
                         {
-                            foreach (var series in tabControl.TabPages)
+                            foreach (TabPage tPage in tabControl.TabPages)
                             {
-                                foreach (Control chart in ((TabPage)series).Controls)
+                                foreach (Control control in tPage.Controls)
                                 {
-                                    if (chart is Chart chartt)
+                                    if (control is Chart chart)
                                     {
-                                        if (chartt.InvokeRequired)
+                                        if (chart.InvokeRequired)
                                         {
-                                            chartt.Invoke((Action)(() =>
+                                            chart.Invoke((Action)(() =>
                                             {
-                                                chartt.EndInit();
-                                                chartt.ResumeLayout();
-                                                ResumeDrawing(chartt);
+                                                chart.EndInit();
+                                                chart.ResumeLayout();
+                                                ResumeDrawing(chart);
                                             }));
                                         }
                                         else
                                         {
-                                            chartt.EndInit();
-                                            chartt.ResumeLayout();
-                                            ResumeDrawing(chartt);
+                                            chart.EndInit();
+                                            chart.ResumeLayout();
+                                            ResumeDrawing(chart);
                                         }
                                     }
-                                    if (chart is DataGridView dgv)
+                                    if (control is DataGridView dgv)
                                     {
                                         ResumeDrawing(dgv);
                                     }
@@ -1948,7 +1945,7 @@ namespace VxCAN_Utility_V1._0
                                             SetDgvValue(vxCANPort, ID, VxChartInfos[VxChartInfosIndex].AttributeNames[vxIndexTarget], BoolResult.ToString(), VxChartInfos[VxChartInfosIndex].HasHandleCounts[vxIndexTarget], ConvertedRawData);
                                             lock (LockWriteLog)
                                             {
-                                                WriteLog(vxCANPort.ToString(), ID.ToString("X"), vxInfo.AttributeNames[vxIndexTarget].ToString(), ConvertedRawData, vxInfo.Maths[vxIndexTarget], BoolResult.ToString(), NewDatetime);
+                                                WriteLog(vxCANPort.ToString(), ID.ToString("X"), vxInfo.AttributeNames[vxIndexTarget], ConvertedRawData, vxInfo.Maths[vxIndexTarget], BoolResult.ToString(), NewDatetime);
                                             }
                                         }
                                         else if (ADatatypeName == "SignedByte")
@@ -1959,7 +1956,7 @@ namespace VxCAN_Utility_V1._0
                                             SetDgvValue(vxCANPort, ID, VxChartInfos[VxChartInfosIndex].AttributeNames[vxIndexTarget], DoubleResult.ToString(), VxChartInfos[VxChartInfosIndex].HasHandleCounts[vxIndexTarget], ConvertedRawData);
                                             lock (LockWriteLog)
                                             {
-                                                WriteLog(vxCANPort.ToString(), ID.ToString("X"), vxInfo.AttributeNames[vxIndexTarget].ToString(), ConvertedRawData, vxInfo.Maths[vxIndexTarget], DoubleResult.ToString(), NewDatetime);
+                                                WriteLog(vxCANPort.ToString(), ID.ToString("X"), vxInfo.AttributeNames[vxIndexTarget], ConvertedRawData, vxInfo.Maths[vxIndexTarget], DoubleResult.ToString(), NewDatetime);
                                             }
                                         }
                                         else if (ADatatypeName == "UnsignedByte")
@@ -1970,7 +1967,7 @@ namespace VxCAN_Utility_V1._0
                                             SetDgvValue(vxCANPort, ID, VxChartInfos[VxChartInfosIndex].AttributeNames[vxIndexTarget], DoubleResult.ToString(), VxChartInfos[VxChartInfosIndex].HasHandleCounts[vxIndexTarget], ConvertedRawData);
                                             lock (LockWriteLog)
                                             {
-                                                WriteLog(vxCANPort.ToString(), ID.ToString("X"), vxInfo.AttributeNames[vxIndexTarget].ToString(), ConvertedRawData, vxInfo.Maths[vxIndexTarget], DoubleResult.ToString(), NewDatetime);
+                                                WriteLog(vxCANPort.ToString(), ID.ToString("X"), vxInfo.AttributeNames[vxIndexTarget], ConvertedRawData, vxInfo.Maths[vxIndexTarget], DoubleResult.ToString(), NewDatetime);
                                             }
                                         }
                                         else if (ADatatypeName == "Int16")
@@ -1984,7 +1981,7 @@ namespace VxCAN_Utility_V1._0
                                             SetDgvValue(vxCANPort, ID, VxChartInfos[VxChartInfosIndex].AttributeNames[vxIndexTarget], DoubleResult.ToString(), VxChartInfos[VxChartInfosIndex].HasHandleCounts[vxIndexTarget], ConvertedRawData);
                                             lock (LockWriteLog)
                                             {
-                                                WriteLog(vxCANPort.ToString(), ID.ToString("X"), vxInfo.AttributeNames[vxIndexTarget].ToString(), ConvertedRawData, vxInfo.Maths[vxIndexTarget], DoubleResult.ToString(), NewDatetime);
+                                                WriteLog(vxCANPort.ToString(), ID.ToString("X"), vxInfo.AttributeNames[vxIndexTarget], ConvertedRawData, vxInfo.Maths[vxIndexTarget], DoubleResult.ToString(), NewDatetime);
                                             }
                                         }
                                         else if (ADatatypeName == "UInt16")
@@ -1996,7 +1993,7 @@ namespace VxCAN_Utility_V1._0
                                             SetDgvValue(vxCANPort, ID, VxChartInfos[VxChartInfosIndex].AttributeNames[vxIndexTarget], DoubleResult.ToString(), VxChartInfos[VxChartInfosIndex].HasHandleCounts[vxIndexTarget], ConvertedRawData);
                                             lock (LockWriteLog)
                                             {
-                                                WriteLog(vxCANPort.ToString(), ID.ToString("X"), vxInfo.AttributeNames[vxIndexTarget].ToString(), ConvertedRawData, vxInfo.Maths[vxIndexTarget], DoubleResult.ToString(), NewDatetime);
+                                                WriteLog(vxCANPort.ToString(), ID.ToString("X"), vxInfo.AttributeNames[vxIndexTarget], ConvertedRawData, vxInfo.Maths[vxIndexTarget], DoubleResult.ToString(), NewDatetime);
                                             }
                                         }
                                         //Convert to Int32
@@ -2009,7 +2006,7 @@ namespace VxCAN_Utility_V1._0
                                             SetDgvValue(vxCANPort, ID, VxChartInfos[VxChartInfosIndex].AttributeNames[vxIndexTarget], DoubleResult.ToString(), VxChartInfos[VxChartInfosIndex].HasHandleCounts[vxIndexTarget], ConvertedRawData);
                                             lock (LockWriteLog)
                                             {
-                                                WriteLog(vxCANPort.ToString(), ID.ToString("X"), vxInfo.AttributeNames[vxIndexTarget].ToString(), ConvertedRawData, vxInfo.Maths[vxIndexTarget], DoubleResult.ToString(), NewDatetime);
+                                                WriteLog(vxCANPort.ToString(), ID.ToString("X"), vxInfo.AttributeNames[vxIndexTarget], ConvertedRawData, vxInfo.Maths[vxIndexTarget], DoubleResult.ToString(), NewDatetime);
                                             }
                                         }
                                         //Convert to UInt32
@@ -2022,7 +2019,7 @@ namespace VxCAN_Utility_V1._0
                                             SetDgvValue(vxCANPort, ID, VxChartInfos[VxChartInfosIndex].AttributeNames[vxIndexTarget], DoubleResult.ToString(), VxChartInfos[VxChartInfosIndex].HasHandleCounts[vxIndexTarget], ConvertedRawData);
                                             lock (LockWriteLog)
                                             {
-                                                WriteLog(vxCANPort.ToString(), ID.ToString("X"), vxInfo.AttributeNames[vxIndexTarget].ToString(), ConvertedRawData, vxInfo.Maths[vxIndexTarget], DoubleResult.ToString(), NewDatetime);
+                                                WriteLog(vxCANPort.ToString(), ID.ToString("X"), vxInfo.AttributeNames[vxIndexTarget], ConvertedRawData, vxInfo.Maths[vxIndexTarget], DoubleResult.ToString(), NewDatetime);
                                             }
                                         }
                                         //Convert to float
@@ -2035,7 +2032,7 @@ namespace VxCAN_Utility_V1._0
                                             SetDgvValue(vxCANPort, ID, VxChartInfos[VxChartInfosIndex].AttributeNames[vxIndexTarget], DoubleResult.ToString(), VxChartInfos[VxChartInfosIndex].HasHandleCounts[vxIndexTarget], ConvertedRawData);
                                             lock (LockWriteLog)
                                             {
-                                                WriteLog(vxCANPort.ToString(), ID.ToString("X"), vxInfo.AttributeNames[vxIndexTarget].ToString(), ConvertedRawData, vxInfo.Maths[vxIndexTarget], DoubleResult.ToString(), NewDatetime);
+                                                WriteLog(vxCANPort.ToString(), ID.ToString("X"), vxInfo.AttributeNames[vxIndexTarget], ConvertedRawData, vxInfo.Maths[vxIndexTarget], DoubleResult.ToString(), NewDatetime);
                                             }
                                         }
                                     }
@@ -2057,29 +2054,29 @@ namespace VxCAN_Utility_V1._0
                 }
             }
 
-            foreach (var series in tabControl.TabPages)
+            foreach (TabPage tPage in tabControl.TabPages)
             {
-                foreach (Control chart in ((TabPage)series).Controls)
+                foreach (Control control in tPage.Controls)
                 {
-                    if (chart is Chart chartt)
+                    if (control is Chart chart)
                     {
-                        if (chartt.InvokeRequired)
+                        if (chart.InvokeRequired)
                         {
-                            chartt.Invoke((Action)(() =>
+                            chart.Invoke((Action)(() =>
                             {
-                                chartt.EndInit();
-                                chartt.ResumeLayout();
-                                ResumeDrawing(chartt);
+                                chart.EndInit();
+                                chart.ResumeLayout();
+                                ResumeDrawing(chart);
                             }));
                         }
                         else
                         {
-                            chartt.EndInit();
-                            chartt.ResumeLayout();
-                            ResumeDrawing(chartt);
+                            chart.EndInit();
+                            chart.ResumeLayout();
+                            ResumeDrawing(chart);
                         }
                     }
-                    if (chart is DataGridView dgv)
+                    if (control is DataGridView dgv)
                     {
                         ResumeDrawing(dgv);
                     }
@@ -2100,9 +2097,9 @@ namespace VxCAN_Utility_V1._0
             // The default 30000 gives a 30 s window. With it, a point stamped 31 s ago is removed
             // as soon as a newer point reaches the same series. The period is read on every call,
             // so a new setting applies from the next point on.
-            TimeSpan fiveMinutes = TimeSpan.FromMilliseconds((double)ChartUpdateTimePeriod);
+            TimeSpan timePeriod = TimeSpan.FromMilliseconds(ChartUpdateTimePeriod);
             DateTime now = DateTime.Now;
-            DateTime cutoffTime = now.Subtract(fiveMinutes);
+            DateTime cutoffTime = now.Subtract(timePeriod);
 
             lock (LockUpdateChart)
             {
@@ -2360,14 +2357,14 @@ namespace VxCAN_Utility_V1._0
                             }
                         }
 
-                        var cc = MessageBox.Show($"Are you sure to delete VxCANPort({vxCANPort}) CanID({id}) Attribute({AttName})？",
+                        var confirmResult = MessageBox.Show($"Are you sure to delete VxCANPort({vxCANPort}) CanID({id}) Attribute({AttName})？",
                            "Deleting Attribute",
                            MessageBoxButtons.YesNo,
                            MessageBoxIcon.Question);
 
 
                         // Check the user's choice
-                        if (cc == DialogResult.No)
+                        if (confirmResult == DialogResult.No)
                         {
                             // User clicked 'No', so return early
                             return;
@@ -2427,9 +2424,9 @@ namespace VxCAN_Utility_V1._0
                 }
                 foreach (TabPage tPage in tabControl.TabPages)
                 {
-                    foreach (var controls in tPage.Controls)
+                    foreach (var control in tPage.Controls)
                     {
-                        if (controls is Chart chart)
+                        if (control is Chart chart)
                         {
                             foreach (var series in chart.Series)
                             {
@@ -2457,22 +2454,22 @@ namespace VxCAN_Utility_V1._0
             string AttName = "";
             int index;
 
-            foreach (var vxChartInfos in VxChartInfos)
+            foreach (var vxChartInfo in VxChartInfos)
             {
-                if (vxChartInfos.dgvRowIndexs.Contains(RowIndex))
+                if (vxChartInfo.dgvRowIndexs.Contains(RowIndex))
                 {
-                    index = vxChartInfos.dgvRowIndexs.IndexOf(RowIndex);
-                    AttName = vxChartInfos.AttributeNames[index];
+                    index = vxChartInfo.dgvRowIndexs.IndexOf(RowIndex);
+                    AttName = vxChartInfo.AttributeNames[index];
 
                     try
                     {
                         foreach (TabPage tPage in tabControl.TabPages)
                         {
-                            if (tPage.Name == vxChartInfos.VxChartName)
+                            if (tPage.Name == vxChartInfo.VxChartName)
                             {
-                                foreach (var controls in tPage.Controls)
+                                foreach (var control in tPage.Controls)
                                 {
-                                    if (controls is Chart chart)
+                                    if (control is Chart chart)
                                     {
                                         foreach (var series in chart.Series)
                                         {
@@ -2505,8 +2502,8 @@ namespace VxCAN_Utility_V1._0
                         OutputDebugString("UpdateChartColor Err: " + ex.ToString());
                     }
 
-                    // 直接更新 vxChartInfos 的顏色
-                    vxChartInfos.ChartColors[index] = BackColor;
+                    // 直接更新 vxChartInfo 的顏色
+                    vxChartInfo.ChartColors[index] = BackColor;
                 }
             }
 
@@ -2587,7 +2584,7 @@ namespace VxCAN_Utility_V1._0
                             {
                                 CANID = Convert.ToUInt32(Pxml.CANID[i], 16);
                                 DataConvertToType = Pxml.DataConvertToType[i];
-                                Start = (float)Pxml.Start[i].Value;
+                                Start = Pxml.Start[i].Value;
                                 Endian = Pxml.Endian[i];
                                 Math = Pxml.Math[i];
                                 Unit = Pxml.Unit[i];
@@ -2597,10 +2594,10 @@ namespace VxCAN_Utility_V1._0
                             }
                         }
                     }
-                    VxChart_Edit_Attribute editChartAttbutite = new VxChart_Edit_Attribute(VxCANPort, CANID, AttName, DataConvertToType, Start, Endian, Math, Unit, PxmlIndex, dgvRowIndex);
-                    editChartAttbutite.Show();
-                    editChartAttbutite.ModifyAttribute += edit_ModifyAttribute;
-                    editChartAttbutite.FormClosed += VxChartModifyAttributeForm_FormClosed;
+                    VxChart_Edit_Attribute vxChartModifyAttributeForm = new VxChart_Edit_Attribute(VxCANPort, CANID, AttName, DataConvertToType, Start, Endian, Math, Unit, PxmlIndex, dgvRowIndex);
+                    vxChartModifyAttributeForm.Show();
+                    vxChartModifyAttributeForm.ModifyAttribute += edit_ModifyAttribute;
+                    vxChartModifyAttributeForm.FormClosed += VxChartModifyAttributeForm_FormClosed;
                     // Re-enabled in VxChartModifyAttributeForm_FormClosed.
                     this.Enabled = false;
                 }
@@ -2621,8 +2618,7 @@ namespace VxCAN_Utility_V1._0
         /// </summary>
         private void edit_ModifyAttribute(object sender, VxChart_Modify_AttributeEventArgs e)
         {
-            float result = 0;
-            result = float.Parse(e.Start);
+            float result = float.Parse(e.Start);
             OutputDebugString($"edit_ModifyAttribute VxCANPort: {e.VxCANPort}, CANID: {e.CANID}, AttributeName: {e.AttributeName}, DataConvertToType: {e.DataConvertToType}, Start: {result}, Endian: {e.Endian}, Math: {e.Math}, Unit: {e.Unit}, PrePxmlIndex: {e.PrePxmlIndex}, PreDgvRowIndex: {e.PreDgvRowIndex}");
             // Check if the new attribute name is already used
             if (!((dgvChartInfo.Rows[e.PreDgvRowIndex].Cells["dgvAttributeName"].Value.ToString()) == e.AttributeName))

@@ -89,37 +89,37 @@ namespace VxCAN_Utility_V1._0
         /// </summary>
         private List<ComPort> GetSerialPorts()
         {
-            List<ComPort> list = new List<ComPort>();
-            list.Clear();
+            List<ComPort> ComList = new List<ComPort>();
+            ComList.Clear();
 
             // Matches Plug and Play devices whose name contains "(COM". The port name is taken
             // from the Caption inside those brackets.
             ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT * FROM WIN32_PnPEntity WHERE Name LIKE '%(COM%'");
 
-            ComPort item;
+            ComPort com;
             foreach (ManagementObject mo in searcher.Get())
             {
-                item = new ComPort();
+                com = new ComPort();
 
-                item.description = mo.GetPropertyValue("Caption").ToString();
-                int startIndex = item.description.LastIndexOf("(COM");
-                int num2 = item.description.LastIndexOf(")");
+                com.description = mo.GetPropertyValue("Caption").ToString();
+                int NamePos = com.description.LastIndexOf("(COM");
+                int NameLastPos = com.description.LastIndexOf(")");
 
-                // Keeps the text between "(" and ")". For "USB Serial Port (COM12)", startIndex is
-                // 16 and num2 is 22, which gives Substring(17, 5) = "COM12". LastIndexOf is used
-                // so an earlier "(COM" in the caption does not win.
-                item.name = item.description.Substring(startIndex + 1, (num2 - startIndex) - 1);
+                // Keeps the text between "(" and ")". For "USB Serial Port (COM12)", NamePos is
+                // 16 and NameLastPos is 22, which gives Substring(17, 5) = "COM12". LastIndexOf is
+                // used so an earlier "(COM" in the caption does not win.
+                com.name = com.description.Substring(NamePos + 1, (NameLastPos - NamePos) - 1);
 
-                list.Add(item);
+                ComList.Add(com);
             }
 
             // Sorts by the number after "COM" so COM10 follows COM9 rather than COM1.
             // Convert.ToInt32 throws if a name does not reduce to digits.
-            var v = from ComPort in list
-                    orderby Convert.ToInt32(ComPort.name.Replace("COM", string.Empty))
-                    select ComPort;
+            var sortedList = from port in ComList
+                    orderby Convert.ToInt32(port.name.Replace("COM", string.Empty))
+                    select port;
 
-            return new List<ComPort>(v);
+            return new List<ComPort>(sortedList);
         }
 
         /// <summary>
@@ -128,22 +128,22 @@ namespace VxCAN_Utility_V1._0
         private uint[] ParseSetting(string IntString, int MiniStrLength)
         {
             char[] separator = new char[] { ',', ';' };
-            string[] source = IntString.Split(separator);
+            string[] pieces = IntString.Split(separator);
             // Drops empty pieces, such as the one after the trailing ';' that Btn_Confirm_Click
             // writes. Pieces shorter than MiniStrLength are also dropped. For example, "110,9600;"
             // splits into "110", "9600" and "", and only the first two are kept.
-            source = source.Where<string>(str => (str.Trim().Length >= MiniStrLength)).ToArray<string>();
-            uint[] numArray = new uint[source.Length];
+            pieces = pieces.Where<string>(str => (str.Trim().Length >= MiniStrLength)).ToArray<string>();
+            uint[] ParseResult = new uint[pieces.Length];
             int index = 0;
 
-            foreach (string str in source)
+            foreach (string str in pieces)
             {
                 // An entry that fails to parse leaves 0 in its slot rather than being skipped, so
                 // the array length always equals the number of kept pieces.
-                uint.TryParse(str.Trim(), NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out numArray[index]);
+                uint.TryParse(str.Trim(), NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out ParseResult[index]);
                 index += 1;
             }
-            return numArray;
+            return ParseResult;
         }
 
         /// <summary>
@@ -159,7 +159,7 @@ namespace VxCAN_Utility_V1._0
 
             this.listV_COM.Items.Clear();
 
-            uint[] numArray2 = ParseSetting(Settings.Default.COM_SearchCOMPorts, 1);
+            uint[] tempSearchCOMRecord = ParseSetting(Settings.Default.COM_SearchCOMPorts, 1);
             for (int i = 0; i < this.UARTList.Count; i++)
             {
                 ListViewItem item = new ListViewItem(this.UARTList[i].name)
@@ -170,7 +170,7 @@ namespace VxCAN_Utility_V1._0
                 // Skips the three characters of "COM" to get the port number, which is compared
                 // against the saved numbers.
                 uint COMNum = uint.Parse(this.UARTList[i].name.Substring(3));
-                if (COMNum == Array.Find(numArray2, element => element == COMNum))
+                if (COMNum == Array.Find(tempSearchCOMRecord, element => element == COMNum))
                 {
                     item.Checked = true;
                 }
@@ -182,7 +182,7 @@ namespace VxCAN_Utility_V1._0
             }
             // The label depends only on whether any port was saved, not on whether a saved port is
             // still present in the list.
-            if (numArray2.Length != 0)
+            if (tempSearchCOMRecord.Length != 0)
             {
                 Btn_COM_SelectAll.Text = "Deselect all COM"; }
             else
@@ -207,14 +207,14 @@ namespace VxCAN_Utility_V1._0
             this.ChkBox_921600.Text = "921600";
             // A minimum length of 3 drops shorter entries. Every offered rate has at least three
             // digits.
-            uint[] numArray3 = ParseSetting(Settings.Default.COM_SearchBaudRate, 3);
+            uint[] tempSearchBRRecord = ParseSetting(Settings.Default.COM_SearchBaudRate, 3);
             // The order matches the list rebuilt in Btn_Confirm_Click and
             // ChkBox_110_CheckedChanged, so saved and sent rates come out in ascending order.
             this.BaudRateList = new List<CheckBox> { ChkBox_110, ChkBox_150, ChkBox_300, ChkBox_600, ChkBox_1200, ChkBox_2400, ChkBox_4800, ChkBox_9600, ChkBox_19200, ChkBox_38400, ChkBox_57600, ChkBox_115200, ChkBox_230400, ChkBox_460800, ChkBox_921600 };
             for (int i = 0; i < BaudRateList.Count; i++)
             {
                 uint BR = uint.Parse(this.BaudRateList[i].Text);
-                if (BR == Array.Find(numArray3, element => element == BR))
+                if (BR == Array.Find(tempSearchBRRecord, element => element == BR))
                 {
                     this.BaudRateList[i].Checked = true;
                 }
@@ -233,65 +233,65 @@ namespace VxCAN_Utility_V1._0
             this.ChkBox_DataBit6.Tag = 6;
             this.ChkBox_DataBit7.Tag = 7;
             this.ChkBox_DataBit8.Tag = 8;
-            uint[] numArray4 = ParseSetting(Settings.Default.COM_SearchDataBit, 1);
-            List<CheckBox> list2 = new List<CheckBox> { ChkBox_DataBit5, ChkBox_DataBit6, ChkBox_DataBit7, ChkBox_DataBit8 };
-            for (int i = 0; i < list2.Count; i++)
+            uint[] tempSearchDataRecord = ParseSetting(Settings.Default.COM_SearchDataBit, 1);
+            List<CheckBox> DataBitsList = new List<CheckBox> { ChkBox_DataBit5, ChkBox_DataBit6, ChkBox_DataBit7, ChkBox_DataBit8 };
+            for (int i = 0; i < DataBitsList.Count; i++)
             {
-                uint DBit = uint.Parse(list2[i].Tag.ToString());
-                if (DBit == Array.Find(numArray4, element => element == DBit))
+                uint DBit = uint.Parse(DataBitsList[i].Tag.ToString());
+                if (DBit == Array.Find(tempSearchDataRecord, element => element == DBit))
                 {
-                    list2[i].Checked = true;
+                    DataBitsList[i].Checked = true;
                 }
                 else
                 {
-                    list2[i].Checked = false;
+                    DataBitsList[i].Checked = false;
                 }
             }
             Btn_Format_SelectAll.Text = "Deselect all Format";
 
             this.ChkBox_StopBit1.Tag = 1;
             this.ChkBox_StopBit2.Tag = 2;
-            uint[] numArray5 = ParseSetting(Settings.Default.COM_SearchStopBit, 1);
-            List<CheckBox> list3 = new List<CheckBox> { ChkBox_StopBit1, ChkBox_StopBit2 };
-            for (int i = 0; i < list3.Count; i++)
+            uint[] tempSearchStopRecord = ParseSetting(Settings.Default.COM_SearchStopBit, 1);
+            List<CheckBox> StopBitList = new List<CheckBox> { ChkBox_StopBit1, ChkBox_StopBit2 };
+            for (int i = 0; i < StopBitList.Count; i++)
             {
-                uint STPBit = uint.Parse(list3[i].Tag.ToString());
-                if (STPBit == Array.Find(numArray5, element => element == STPBit))
+                uint STPBit = uint.Parse(StopBitList[i].Tag.ToString());
+                if (STPBit == Array.Find(tempSearchStopRecord, element => element == STPBit))
                 {
-                    list3[i].Checked = true;
+                    StopBitList[i].Checked = true;
                 }
                 else
                 {
-                    list3[i].Checked = false;
+                    StopBitList[i].Checked = false;
                 }
             }
 
             this.ChkBox_ParityNone.Tag = 0;
             this.ChkBox_ParityOdd.Tag = 1;
             this.ChkBox_ParityEven.Tag = 2;
-            uint[] numArray6 = ParseSetting(Settings.Default.COM_SearchParity, 1);
-            List<CheckBox> list4 = new List<CheckBox> { ChkBox_ParityNone, ChkBox_ParityOdd, ChkBox_ParityEven };
-            for (int i = 0; i < list4.Count; i++)
+            uint[] tempSearchParityRecord = ParseSetting(Settings.Default.COM_SearchParity, 1);
+            List<CheckBox> ParityList = new List<CheckBox> { ChkBox_ParityNone, ChkBox_ParityOdd, ChkBox_ParityEven };
+            for (int i = 0; i < ParityList.Count; i++)
             {
-                uint PBit = uint.Parse(list4[i].Tag.ToString());
+                uint PBit = uint.Parse(ParityList[i].Tag.ToString());
                 // Parity None uses tag 0, and Array.Find returns 0 when nothing matches, so a
                 // Find-based test would tick None even when it was not saved. This loop instead
                 // starts from 100, which is never a parity tag.
                 uint checkedPBit = 100;
-                for (int j = 0; j < numArray6.Length; j++)
+                for (int j = 0; j < tempSearchParityRecord.Length; j++)
                 {
-                    if (numArray6[j] == PBit)
+                    if (tempSearchParityRecord[j] == PBit)
                     {
                         checkedPBit = PBit;
                     }
                 }
                 if (checkedPBit == PBit)
                 {
-                    list4[i].Checked = true;
+                    ParityList[i].Checked = true;
                 }
                 else
                 {
-                    list4[i].Checked = false;
+                    ParityList[i].Checked = false;
                 }
             }
 
@@ -300,16 +300,16 @@ namespace VxCAN_Utility_V1._0
             ChkBox_ChecksumEnable.Checked = false;
             ChkBox_ChecksumDisable.Checked = false;
 
-            uint[] numArray7 = ParseSetting(Settings.Default.COM_SearchCheckSum, 1);
+            uint[] tempSearchCheckSumRecord = ParseSetting(Settings.Default.COM_SearchCheckSum, 1);
             // Checksum Disable is stored as 0, so this loop checks each value directly rather than
             // using Array.Find, which also yields 0 on no match.
-            for (int i = 0; i < numArray7.Length; i++)
+            for (int i = 0; i < tempSearchCheckSumRecord.Length; i++)
             {
-                if (numArray7[i] == 1)
+                if (tempSearchCheckSumRecord[i] == 1)
                 {
                     ChkBox_ChecksumEnable.Checked = true;
                 }
-                if (numArray7[i] == 0)
+                if (tempSearchCheckSumRecord[i] == 0)
                 {
                     ChkBox_ChecksumDisable.Checked = true;
                 }
@@ -415,36 +415,36 @@ namespace VxCAN_Utility_V1._0
             // select-all buttons. If none of those ran, they stay false and no warning is shown.
             if (this._IsNoCOMPortSelected || this._IsNoBaudRateSelected || this._IsNoDataBitSelected || this._IsNoStopBitSelected || this._IsNoParitySelected || this._IsNoCheckSumSelected)
             {
-                string title = "Warrning! The COM port options may be incorrect";
-                string Caption = string.Empty;
+                string Caption = "Warrning! The COM port options may be incorrect";
+                string MsgBody = string.Empty;
 
                 if (this._IsNoCOMPortSelected)
                 {
-                    Caption += "There are no COM ports been selected.\n";
+                    MsgBody += "There are no COM ports been selected.\n";
                 }
                 if (this._IsNoBaudRateSelected)
                 {
-                    Caption += "There are no \"Baud Rate\" items been selected.\n";
+                    MsgBody += "There are no \"Baud Rate\" items been selected.\n";
                 }
                 if (this._IsNoDataBitSelected)
                 {
-                    Caption += "There are no \"Data Bits\" items been selected.\n";
+                    MsgBody += "There are no \"Data Bits\" items been selected.\n";
                 }
                 if (this._IsNoStopBitSelected)
                 {
-                    Caption += "There are no \"Stop Bits\" items been selected.\n";
+                    MsgBody += "There are no \"Stop Bits\" items been selected.\n";
                 }
                 if (this._IsNoParitySelected)
                 {
-                    Caption += "There are no \"Parity\" items been selected.\n";
+                    MsgBody += "There are no \"Parity\" items been selected.\n";
                 }
                 if (this._IsNoCheckSumSelected)
                 {
-                    Caption += "There are no \"Checksum\" items been selected.\n";
+                    MsgBody += "There are no \"Checksum\" items been selected.\n";
                 }
-                Caption += "Nothing will be searched.\nDo you want to search with these options??";
+                MsgBody += "Nothing will be searched.\nDo you want to search with these options??";
                 MessageBoxButtons buttons = MessageBoxButtons.YesNo;
-                DialogResult result = MessageBox.Show(Caption, title, buttons);
+                DialogResult result = MessageBox.Show(MsgBody, Caption, buttons);
                 if (result == DialogResult.No)
                 {
                     return;
@@ -454,18 +454,18 @@ namespace VxCAN_Utility_V1._0
             int i;
             // These start empty so that the owner receives empty arrays, not null, when the
             // UART/CAN search box is unchecked.
-            byte[] aa = new byte[0];
-            uint[] d = new uint[0];
-            uint[] e1 = new uint[0];
-            uint[] e2 = new uint[0];
-            uint[] e3 = new uint[0];
-            uint[] e4 = new uint[0];
-            string str = string.Empty;
-            string str2 = string.Empty;
-            string str3 = string.Empty;
-            string str4 = string.Empty;
-            string str5 = string.Empty;
-            string str6 = string.Empty;
+            byte[] _AdSearchCOM = new byte[0];
+            uint[] _AdSearchBR = new uint[0];
+            uint[] _AdSearchDataBits = new uint[0];
+            uint[] _AdSearchParity = new uint[0];
+            uint[] _AdSearchStopBits = new uint[0];
+            uint[] _AdSearchCheckSum = new uint[0];
+            string SearchRecord_COM = string.Empty;
+            string SearchRecord_BR = string.Empty;
+            string SearchRecord_Data = string.Empty;
+            string SearchRecord_Parity = string.Empty;
+            string SearchRecord_Stop = string.Empty;
+            string SearchRecord_CheckSum = string.Empty;
             // A single-column scratch table is reused for every option group. It must be cleared
             // before each group, or earlier values would be carried into the next array.
             DataTable table = new DataTable();
@@ -477,22 +477,22 @@ namespace VxCAN_Utility_V1._0
                 {
                     table.Rows.Add(new object[0]);
                     table.Rows[table.Rows.Count - 1][0] = this.listV_COM.Items[i].Text;
-                    str = str + this.listV_COM.Items[i].Text.Substring(3) + ",";
+                    SearchRecord_COM = SearchRecord_COM + this.listV_COM.Items[i].Text.Substring(3) + ",";
                 }
             }
             // Arrays go to the owner only when the UART/CAN search is enabled. The settings
             // strings are saved in either case.
             if (chkBox_Search_UART_CAN.Checked)
             {
-                aa = new byte[table.Rows.Count];
+                _AdSearchCOM = new byte[table.Rows.Count];
                 for (i = 0; i < table.Rows.Count; i++)
                 {
                     // Strips "COM" and stores the port number as a byte, so Convert.ToByte throws
                     // for any port number above 255.
-                    aa[i] = Convert.ToByte(table.Rows[i][0].ToString().Substring(3));
+                    _AdSearchCOM[i] = Convert.ToByte(table.Rows[i][0].ToString().Substring(3));
                 }
             }
-            ((VxCAN_Utility)this.Owner).AdvCOM = aa;
+            ((VxCAN_Utility)this.Owner).AdvCOM = _AdSearchCOM;
             table.Rows.Clear();
 
             BaudRateList = new List<CheckBox> { ChkBox_110, ChkBox_150, ChkBox_300, ChkBox_600, ChkBox_1200, ChkBox_2400, ChkBox_4800, ChkBox_9600, ChkBox_19200, ChkBox_38400, ChkBox_57600, ChkBox_115200, ChkBox_230400, ChkBox_460800, ChkBox_921600 };
@@ -502,19 +502,19 @@ namespace VxCAN_Utility_V1._0
                 {
                     table.Rows.Add(new object[0]);
                     table.Rows[table.Rows.Count - 1][0] = BaudRateList[i].Text;
-                    str2 = str2 + BaudRateList[i].Text + ",";
+                    SearchRecord_BR = SearchRecord_BR + BaudRateList[i].Text + ",";
                 }
             }
             if (chkBox_Search_UART_CAN.Checked)
             {
-                d = new uint[table.Rows.Count];
+                _AdSearchBR = new uint[table.Rows.Count];
                 for (i = 0; i < table.Rows.Count; i++)
                 {
                     // The cell holds the checkbox text, so this relies on the text being numeric.
-                    d[i] = Convert.ToUInt32(table.Rows[i][0]);
+                    _AdSearchBR[i] = Convert.ToUInt32(table.Rows[i][0]);
                 }
             }
-            ((VxCAN_Utility)this.Owner).AdvBR = d;            
+            ((VxCAN_Utility)this.Owner).AdvBR = _AdSearchBR;            
 
             List<CheckBox> DataBitsList = new List<CheckBox> { ChkBox_DataBit5, ChkBox_DataBit6, ChkBox_DataBit7, ChkBox_DataBit8 };
             table.Rows.Clear();
@@ -524,18 +524,18 @@ namespace VxCAN_Utility_V1._0
                 {
                     table.Rows.Add(new object[0]);
                     table.Rows[table.Rows.Count - 1][0] = DataBitsList[i].Tag.ToString();
-                    str3 = str3 + DataBitsList[i].Tag.ToString() + ",";
+                    SearchRecord_Data = SearchRecord_Data + DataBitsList[i].Tag.ToString() + ",";
                 }
             }
             if (chkBox_Search_UART_CAN.Checked)
             {
-                e1 = new uint[table.Rows.Count];
+                _AdSearchDataBits = new uint[table.Rows.Count];
                 for (i = 0; i < table.Rows.Count; i++)
                 {
-                    e1[i] = Convert.ToUInt32(table.Rows[i][0]);
+                    _AdSearchDataBits[i] = Convert.ToUInt32(table.Rows[i][0]);
                 }
             }
-            ((VxCAN_Utility)this.Owner).AdvDataBitsList = e1;
+            ((VxCAN_Utility)this.Owner).AdvDataBitsList = _AdSearchDataBits;
             
 
             List<CheckBox> StopBitsList = new List<CheckBox> { ChkBox_StopBit1, ChkBox_StopBit2 };
@@ -546,18 +546,18 @@ namespace VxCAN_Utility_V1._0
                 {
                     table.Rows.Add(new object[0]);
                     table.Rows[table.Rows.Count - 1][0] = StopBitsList[i].Tag.ToString();
-                    str5 = str5 + StopBitsList[i].Tag.ToString() + ",";
+                    SearchRecord_Stop = SearchRecord_Stop + StopBitsList[i].Tag.ToString() + ",";
                 }
             }
             if (chkBox_Search_UART_CAN.Checked)
             {
-                e3 = new uint[table.Rows.Count];
+                _AdSearchStopBits = new uint[table.Rows.Count];
                 for (i = 0; i < table.Rows.Count; i++)
                 {
-                    e3[i] = Convert.ToUInt32(table.Rows[i][0]);
+                    _AdSearchStopBits[i] = Convert.ToUInt32(table.Rows[i][0]);
                 }
             }
-            ((VxCAN_Utility)this.Owner).AdvStopBitsList = e3;
+            ((VxCAN_Utility)this.Owner).AdvStopBitsList = _AdSearchStopBits;
 
             List<CheckBox> ParityList = new List<CheckBox> { ChkBox_ParityNone, ChkBox_ParityOdd, ChkBox_ParityEven };
             table.Rows.Clear();
@@ -567,18 +567,18 @@ namespace VxCAN_Utility_V1._0
                 {
                     table.Rows.Add(new object[0]);
                     table.Rows[table.Rows.Count - 1][0] = ParityList[i].Tag.ToString();
-                    str4 = str4 + ParityList[i].Tag.ToString() + ",";
+                    SearchRecord_Parity = SearchRecord_Parity + ParityList[i].Tag.ToString() + ",";
                 }
             }
             if (chkBox_Search_UART_CAN.Checked)
             {
-                e2 = new uint[table.Rows.Count];
+                _AdSearchParity = new uint[table.Rows.Count];
                 for (i = 0; i < table.Rows.Count; i++)
                 {
-                    e2[i] = Convert.ToUInt32(table.Rows[i][0]);
+                    _AdSearchParity[i] = Convert.ToUInt32(table.Rows[i][0]);
                 }
             }
-            ((VxCAN_Utility)this.Owner).AdvParityList = e2;
+            ((VxCAN_Utility)this.Owner).AdvParityList = _AdSearchParity;
 
             // Disable comes first, so the saved checksum string lists 0 before 1.
             List<CheckBox> CheckSumList = new List<CheckBox> { ChkBox_ChecksumDisable, ChkBox_ChecksumEnable };
@@ -589,52 +589,52 @@ namespace VxCAN_Utility_V1._0
                 {
                     table.Rows.Add(new object[0]);
                     table.Rows[table.Rows.Count - 1][0] = CheckSumList[i].Tag.ToString();
-                    str6 = str6 + CheckSumList[i].Tag.ToString() + ",";
+                    SearchRecord_CheckSum = SearchRecord_CheckSum + CheckSumList[i].Tag.ToString() + ",";
                 }
             }
             if (chkBox_Search_UART_CAN.Checked)
             {
-                e4 = new uint[table.Rows.Count];
+                _AdSearchCheckSum = new uint[table.Rows.Count];
                 for (i = 0; i < table.Rows.Count; i++)
                 {
-                    e4[i] = Convert.ToUInt32(table.Rows[i][0]);
+                    _AdSearchCheckSum[i] = Convert.ToUInt32(table.Rows[i][0]);
                 }
             }
-            ((VxCAN_Utility)this.Owner).AdvCheckSumList = e4;
+            ((VxCAN_Utility)this.Owner).AdvCheckSumList = _AdSearchCheckSum;
             // Turns the trailing comma into ';', so "3,5," becomes "3,5;". An empty string stays
             // empty and is saved as-is.
-            if (str.Length != 0)
+            if (SearchRecord_COM.Length != 0)
             {
-                str = str.Remove(str.Length - 1, 1) + ";";
+                SearchRecord_COM = SearchRecord_COM.Remove(SearchRecord_COM.Length - 1, 1) + ";";
             }
-            if (str2.Length != 0)
+            if (SearchRecord_BR.Length != 0)
             {
-                str2 = str2.Remove(str2.Length - 1, 1) + ";";
+                SearchRecord_BR = SearchRecord_BR.Remove(SearchRecord_BR.Length - 1, 1) + ";";
             }
-            if (str3.Length != 0)
+            if (SearchRecord_Data.Length != 0)
             {
-                str3 = str3.Remove(str3.Length - 1, 1) + ";";
+                SearchRecord_Data = SearchRecord_Data.Remove(SearchRecord_Data.Length - 1, 1) + ";";
             }
-            if (str5.Length != 0)
+            if (SearchRecord_Stop.Length != 0)
             {
-                str5 = str5.Remove(str5.Length - 1, 1) + ";";
+                SearchRecord_Stop = SearchRecord_Stop.Remove(SearchRecord_Stop.Length - 1, 1) + ";";
             }
-            if (str4.Length != 0)
+            if (SearchRecord_Parity.Length != 0)
             {
-                str4 = str4.Remove(str4.Length - 1, 1) + ";";
+                SearchRecord_Parity = SearchRecord_Parity.Remove(SearchRecord_Parity.Length - 1, 1) + ";";
             }
-            if (str6.Length != 0)
+            if (SearchRecord_CheckSum.Length != 0)
             {
-                str6 = str6.Remove(str6.Length - 1, 1) + ";";
+                SearchRecord_CheckSum = SearchRecord_CheckSum.Remove(SearchRecord_CheckSum.Length - 1, 1) + ";";
             }
 
             // These values are read back by ParseSetting the next time the dialog loads.
-            Settings.Default.COM_SearchCOMPorts = str;
-            Settings.Default.COM_SearchBaudRate = str2;
-            Settings.Default.COM_SearchDataBit = str3;
-            Settings.Default.COM_SearchStopBit = str5;
-            Settings.Default.COM_SearchParity = str4;
-            Settings.Default.COM_SearchCheckSum = str6;
+            Settings.Default.COM_SearchCOMPorts = SearchRecord_COM;
+            Settings.Default.COM_SearchBaudRate = SearchRecord_BR;
+            Settings.Default.COM_SearchDataBit = SearchRecord_Data;
+            Settings.Default.COM_SearchStopBit = SearchRecord_Stop;
+            Settings.Default.COM_SearchParity = SearchRecord_Parity;
+            Settings.Default.COM_SearchCheckSum = SearchRecord_CheckSum;
             Settings.Default.IsSearchUARTCAN = this.chkBox_Search_UART_CAN.Checked;
             Settings.Default.Save();
             ((VxCAN_Utility)this.Owner).AdvSearch = true;
